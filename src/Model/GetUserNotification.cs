@@ -1,0 +1,11 @@
+namespace VelteVik.Model
+{
+    public class GetUserNotification
+    {
+        public int MemberId { get; set; }
+
+        public int PageSize { get; set;}
+
+        public int PageIndex { get; set;}
+    }
+}

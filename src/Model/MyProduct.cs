@@ -1,0 +1,13 @@
+namespace VelteVik.Model
+{
+    public class MyProduct
+    {
+        public int MemberId { get; set; }
+
+        public int UserAccountId { get; set; }
+
+        public int Status { get; set; }
+        public int PageSize { get; set; }
+        public int PageIndex { get; set; }
+    }
+}

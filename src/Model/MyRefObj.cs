@@ -1,0 +1,7 @@
+namespace VelteVik.Model
+{
+    public class MyRefObj
+    {
+        public int MemberId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace VelteVik.Model
+{
+    public class UpdateMarked
+    {
+        public int MyProductId { get; set; }
+        public int TickMarked { get; set; }
+    }
+}
