@@ -7,7 +7,7 @@ namespace VelteVik.Model
         /// <summary>
         /// The trailing slash lets request paths be appended without a leading slash.
         /// </summary>
-        public const string BaseUrl = "https://services.shop.example/";
+        public static string BaseUrl { get; set; } = "https://services.shop.example/";
         /// <summary>
         /// Static state shared across the whole app. Every property is nullable, so readers must
         /// check for null first.

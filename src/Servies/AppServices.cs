@@ -13,7 +13,7 @@ namespace VelteVik.Servies
         /// Every route is built by plain concatenation, so this base must keep its trailing slash
         /// and the Model.APIs paths must not start with one.
         /// </summary>
-        private string _baseUrl = "https://api.shop.example/";
+        private string _baseUrl => Model.Setting.BaseUrl;
 
 
 

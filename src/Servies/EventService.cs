@@ -17,7 +17,7 @@ namespace VelteVik.Servies
 {
     public class EventService
     {
-        private string _baseUrl = "https://services.wallet-shop.example/";
+        private string _baseUrl => Setting.BaseUrl;
 
         public event Action ReloadAndRefreshRequested;
 

@@ -1,7 +1,6 @@
 using VelteVik.Model;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static VelteVik.AppShell;
 
 namespace VelteVik.Servies
 {

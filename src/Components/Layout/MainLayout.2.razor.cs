@@ -912,7 +912,7 @@ namespace VelteVik.Components.Layout
                 // The asset select has no bound value. UpdateSendToken reads the chosen symbol
                 // from the change event, so each option's value is the asset Symbol and symbols
                 // must be unique within assetsActive.
-                __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(560, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.ChangeEventArgs>(this, new System.Action<Microsoft.AspNetCore.Components.ChangeEventArgs>(this.UpdateSendToken)));
+                __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(560, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.ChangeEventArgs>(this, new System.Action<Microsoft.AspNetCore.Components.ChangeEventArgs>(UpdateSendToken)));
                 __builder.AddAttribute(561, "b-axiwzff9nj");
                 if (Setting.assetsActive != null)
                 {
@@ -948,7 +948,7 @@ namespace VelteVik.Components.Layout
                 __builder.AddAttribute(583, "class", "form-control");
                 __builder.AddAttribute(584, "id", "txtReceiver");
                 __builder.AddAttribute(585, "placeholder", "Enter or scan address");
-                __builder.AddAttribute(586, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(this.SendTokenTo, null));
+                __builder.AddAttribute(586, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(SendTokenTo, null));
                 __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(587, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.CreateBinder(this, __value => SendTokenTo = __value, SendTokenTo, null));
                 __builder.SetUpdatesAttributeName("value");
                 __builder.AddAttribute(588, "b-axiwzff9nj");
@@ -966,7 +966,7 @@ namespace VelteVik.Components.Layout
                 __builder.OpenElement(596, "label");
                 __builder.AddAttribute(597, "class", "validation-red");
                 __builder.AddAttribute(598, "b-axiwzff9nj");
-                __builder.AddContent(599, (object)this.sendTokenToValidate);
+                __builder.AddContent(599, (object)sendTokenToValidate);
                 __builder.CloseElement();
                 __builder.CloseElement();
                 __builder.CloseElement();
@@ -984,7 +984,7 @@ namespace VelteVik.Components.Layout
                 __builder.AddAttribute(611, "type", "text");
                 __builder.AddAttribute(612, "class", "form-control");
                 __builder.AddAttribute(613, "placeholder", "Enter an amount");
-                __builder.AddAttribute(614, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(this.SendTokenAmount, null));
+                __builder.AddAttribute(614, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(SendTokenAmount, null));
                 __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(615, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.CreateBinder(this, __value => SendTokenAmount = __value, SendTokenAmount, null));
                 __builder.SetUpdatesAttributeName("value");
                 __builder.AddAttribute(616, "b-axiwzff9nj");
@@ -1002,7 +1002,7 @@ namespace VelteVik.Components.Layout
                 __builder.OpenElement(625, "label");
                 __builder.AddAttribute(626, "class", "validation-red");
                 __builder.AddAttribute(627, "b-axiwzff9nj");
-                __builder.AddContent(628, (object)this.sendTokenAmountValidate);
+                __builder.AddContent(628, (object)sendTokenAmountValidate);
                 __builder.CloseElement();
                 __builder.CloseElement();
                 __builder.CloseElement();
@@ -1035,14 +1035,14 @@ namespace VelteVik.Components.Layout
                 __builder.AddAttribute(650, "type", "text");
                 __builder.AddAttribute(651, "class", "form-control");
                 __builder.AddAttribute(652, "readonly");
-                __builder.AddAttribute(653, "value", this.SendTokenTo);
+                __builder.AddAttribute(653, "value", SendTokenTo);
                 __builder.AddAttribute(654, "b-axiwzff9nj");
                 __builder.CloseElement();
                 __builder.CloseElement();
                 __builder.CloseElement();
                 // The amount row needs AssetSend for its symbol. If AssetSend is null the row is
                 // left out, but the gas and confirm parts still render.
-                if (this.AssetSend != null)
+                if (AssetSend != null)
                 {
                     __builder.OpenElement(655, "div");
                     __builder.AddAttribute(656, "class", "input-wrapper");
@@ -1055,7 +1055,7 @@ namespace VelteVik.Components.Layout
                     __builder.AddAttribute(663, "type", "text");
                     __builder.AddAttribute(664, "class", "form-control");
                     __builder.AddAttribute(665, "readonly");
-                    __builder.AddAttribute(666, "value", this.SendTokenAmount + " " + this.AssetSend.Symbol);
+                    __builder.AddAttribute(666, "value", SendTokenAmount + " " + AssetSend.Symbol);
                     __builder.AddAttribute(667, "b-axiwzff9nj");
                     __builder.CloseElement();
                     __builder.CloseElement();
@@ -1303,7 +1303,7 @@ namespace VelteVik.Components.Layout
                 __builder.AddAttribute(838, "b-axiwzff9nj");
                 // Each side of the confirmation needs both its asset and its amount. A missing
                 // amount leaves that column empty instead of showing "null".
-                if (this.AssetSwapSell != null && this.SwapAmount != null)
+                if (AssetSwapSell != null && this.SwapAmount != null)
                 {
                     __builder.OpenElement(839, "div");
                     __builder.AddAttribute(840, "class", "input-wrapper");
@@ -1316,7 +1316,7 @@ namespace VelteVik.Components.Layout
                     __builder.AddAttribute(847, "type", "text");
                     __builder.AddAttribute(848, "class", "form-control");
                     __builder.AddAttribute(849, "readonly");
-                    __builder.AddAttribute(850, "value", this.SwapAmount + " " + this.AssetSwapSell.Symbol);
+                    __builder.AddAttribute(850, "value", this.SwapAmount + " " + AssetSwapSell.Symbol);
                     __builder.AddAttribute(851, "b-axiwzff9nj");
                     __builder.CloseElement();
                     __builder.CloseElement();
@@ -1327,7 +1327,7 @@ namespace VelteVik.Components.Layout
                 __builder.OpenElement(853, "div");
                 __builder.AddAttribute(854, "class", "col-6");
                 __builder.AddAttribute(855, "b-axiwzff9nj");
-                if (this.AssetSwapBuy != null && this.SwapBuyAmount != null)
+                if (AssetSwapBuy != null && this.SwapBuyAmount != null)
                 {
                     __builder.OpenElement(856, "div");
                     __builder.AddAttribute(857, "class", "input-wrapper");
@@ -1341,7 +1341,7 @@ namespace VelteVik.Components.Layout
                     __builder.AddAttribute(865, "class", "form-control");
                     __builder.AddAttribute(866, "id", "txtSwapBuy");
                     __builder.AddAttribute(867, "readonly");
-                    __builder.AddAttribute(868, "value", this.SwapBuyAmount + " " + this.AssetSwapBuy.Symbol);
+                    __builder.AddAttribute(868, "value", this.SwapBuyAmount + " " + AssetSwapBuy.Symbol);
                     __builder.AddAttribute(869, "b-axiwzff9nj");
                     __builder.CloseElement();
                     __builder.CloseElement();
@@ -2215,7 +2215,7 @@ namespace VelteVik.Components.Layout
             __builder.AddAttribute(1499, "id", "createSponsor");
             __builder.AddAttribute(1500, "placeholder", "Your sponsor (option)");
             __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(1501, "oninput", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.ChangeEventArgs>(this, new System.Action<Microsoft.AspNetCore.Components.ChangeEventArgs>(this.oninputSponsor)));
-            __builder.AddAttribute(1502, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(this.Sponsor, null));
+            __builder.AddAttribute(1502, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(Sponsor, null));
             __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(1503, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.CreateBinder(this, __value => Sponsor = __value, Sponsor, null));
             __builder.SetUpdatesAttributeName("value");
             __builder.AddAttribute(1504, "b-axiwzff9nj");
@@ -2474,7 +2474,7 @@ namespace VelteVik.Components.Layout
             __builder.AddAttribute(1717, "id", "importSponsor");
             __builder.AddAttribute(1718, "placeholder", "Your sponsor (option)");
             __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(1719, "oninput", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.ChangeEventArgs>(this, new System.Action<Microsoft.AspNetCore.Components.ChangeEventArgs>(this.ImportoninputSponsor)));
-            __builder.AddAttribute(1720, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(this.ImportSponsor, null));
+            __builder.AddAttribute(1720, "value", Microsoft.AspNetCore.Components.BindConverter.FormatValue(ImportSponsor, null));
             __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(1721, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.CreateBinder(this, __value => ImportSponsor = __value, ImportSponsor, null));
             __builder.SetUpdatesAttributeName("value");
             __builder.AddAttribute(1722, "b-axiwzff9nj");

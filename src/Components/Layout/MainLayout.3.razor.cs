@@ -8,7 +8,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using Xamarin.Essentials;
 using System.Security.Cryptography;
 using VelteVik.Servies;
 using VelteVik.Model;

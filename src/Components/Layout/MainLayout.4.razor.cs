@@ -8,20 +8,11 @@ using System.IdentityModel.Tokens.Jwt;
 using System.Security.Claims;
 using System.Security.Cryptography;
 using System.Text;
-using Xamarin.Essentials;
-using ZXing;
-using ZXing.QrCode;
 
 namespace VelteVik.Components.Layout
 {
     public partial class MainLayout
     {
-        private string privateKey = "";
-        private static Asset? AssetSwapSell;
-        private static Asset? AssetSwapBuy;
-        private double floatValueSwap = 0;
-        private bool isAcceptRule = false;
-        private bool ImportisAcceptRule = false;
         private async void SwapAsset()
         {
             if(CheckValidSwap() == false)
@@ -139,102 +130,6 @@ namespace VelteVik.Components.Layout
         {
             NavManager.NavigateTo("/login", false, false);
             this.StateHasChanged();
-        }
-        private async void CreateDefaultUserData(string memberAddress, int memberId, int UserAccountId, string password, string seedPhrases, string privateKey, bool isImport)
-        {
-            try
-            {
-                await SecureStorage.SetAsync("login", "1");
-                UserBasicDetail userBasicDetail = new UserBasicDetail();
-                userBasicDetail.UserName = "ARC Market";
-                userBasicDetail.Address = memberAddress;
-                userBasicDetail.imgbyte = "assets/no_image.svg";
-                userBasicDetail.UserID = memberId;
-                userBasicDetail.userImage = "assets/no_image.svg";
-                Setting.UserBasicDetail = userBasicDetail;
-                string UserBasicDetail = JsonConvert.SerializeObject(userBasicDetail);
-                await SecureStorage.SetAsync("UserBasicDetail", UserBasicDetail);
-                List<VelteVik.Model.Asset> assets = CreateDefaultAsset();
-                Setting.assetsActive = assets;
-                string value = JsonConvert.SerializeObject(assets);
-                await SecureStorage.SetAsync("userAssets", value);
-                string keyEncode = Md5Encode(password);
-                await SecureStorage.SetAsync("Password", keyEncode);
-                UserAccountData userAccountData = new UserAccountData();
-                userAccountData.AccountAddress = memberAddress;
-                userAccountData.PrivateKey = privateKey;
-                userAccountData.status = "";
-                userAccountData.AccountID = UserAccountId;
-                userAccountData.MemberID = memberId;
-                userAccountData.SeedPhrase = seedPhrases;
-                if (isImport == false)
-                {
-                    userAccountData.isSync = "1";
-                }
-                else
-                {
-                    userAccountData.isSync = "0";
-                }
-                string UserAccountDataInfo = JsonConvert.SerializeObject(userAccountData);
-                await SecureStorage.SetAsync("UserAccountData", UserAccountDataInfo);
-                Setting.accountActive = userAccountData;
-                VelteVik.Model.Networks? networkActive = null;
-                Setting.userNetworks = new List<Networks>();
-                Setting.fullNetworks = new List<Networks>();
-                if (Setting.databaseNetwork != null)
-                {
-                    foreach (VelteVik.Model.Networks userNetwork in Setting.databaseNetwork)
-                    {
-                        if (userNetwork.IdNetworks == Setting.defaultNetworks)
-                        {
-                            Setting.userNetworks.Add(userNetwork);
-                            networkActive = userNetwork;
-                        }
-                        else if(userNetwork.IdNetworks == "11358")
-                        {
-                            Setting.userNetworks.Add(userNetwork);
-                            networkActive = userNetwork;
-                        }
-                        else
-                        {
-                            Setting.fullNetworks.Add(userNetwork);
-                        }
-                    }
-                }
-                if (networkActive == null) {
-                    networkActive = Setting.userNetworks.FirstOrDefault();
-                }     
-                Setting.networksActive = networkActive;
-                string networks = JsonConvert.SerializeObject(Setting.userNetworks);
-                await SecureStorage.SetAsync("userNetworks", networks);
-                string fullNetworks = JsonConvert.SerializeObject(Setting.fullNetworks);
-                await SecureStorage.SetAsync("fullNetworks", fullNetworks);
-                string networksActive = JsonConvert.SerializeObject(Setting.networksActive);
-                await SecureStorage.SetAsync("networksActive", networksActive);           
-                this.StateHasChanged();
-                if (isImport == false)
-                {
-                    if (Password == "")
-                    {
-                        SyncUserValues();
-                    }
-                    else
-                    {
-                        Password = "";
-                        PasswordConfirm = "";
-                        isDisableCreate = true;
-                        await JSRuntime.InvokeVoidAsync("ShowMsg", "You have created the account successfully.");
-                    }
-                }
-                else
-                {
-                    SyncUserValues();
-                }
-            }
-            catch (Exception ex)
-            {
-                
-            }
         }
         private List<VelteVik.Model.Asset> CreateDefaultAsset()
         {

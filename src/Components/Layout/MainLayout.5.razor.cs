@@ -40,8 +40,6 @@ public partial class MainLayout : LayoutComponentBase
     NavigationManager NavManager { get; set; } = default!;
 
 
-    int formAction = 0;
-
     private string selectedItemNetworkId = "56";
     private string activeHome = "";
     private string activeP2p = "";
@@ -251,46 +249,6 @@ public partial class MainLayout : LayoutComponentBase
             UpdateUI();
         }
     }
-    public async Task ScanQRCamera()
-    {
-        try
-        {
-            if (MediaPicker.Default.IsCaptureSupported)
-            {
-                FileResult photo = await MediaPicker.CapturePhotoAsync();
-                if (photo is not null)
-                {
-
-                    await JSRuntime.InvokeVoidAsync("alert", photo.FullPath);
-                    string path = "";
-                    if (Device.RuntimePlatform == "Android")
-                    {
-                        path = Xamarin.Essentials.FileSystem.AppDataDirectory + "/" + Path.GetFileName(photo.FullPath);
-                    }
-                    else
-                    {
-                        path = photo.FullPath;
-                    }                  
-                    await JSRuntime.InvokeVoidAsync("alert", path);
-                    Bitmap barcodeBitmap = new Bitmap(path);
-
-                    ZXing.Result result = new ZXing.BarcodeReader().Decode(barcodeBitmap);
-                    if (result != null)
-                    {
-                        qrcodeOK = result.Text;
-                        await JSRuntime.InvokeVoidAsync("alert", qrcodeOK);
-                        StateHasChanged();
-                    }
-                }
-            }
-        }
-        catch (Exception ex)
-        {
-            await JSRuntime.InvokeVoidAsync("alert", ex.ToString());
-
-        }
-    }
-
     public async void CreateDefaultUserData(string memberAddress, int memberId, int UserAccountId, string password,string seedPhrases, string privateKey, bool isImport)
     {
         if (memberAddress != null && seedPhrases != null)
@@ -302,13 +260,7 @@ public partial class MainLayout : LayoutComponentBase
             userAccount.Add(objaountActive);
 
             //Setting BasicDetail
-            UserBasicDetail objbasicDetail = new UserBasicDetail();
-            objbasicDetail.UserID = memberId;
-            objbasicDetail.Password = Md5Encode(password);
-            objbasicDetail.Address = memberAddress;
-            objbasicDetail.SeedPhrases = seedPhrases;
-            objbasicDetail.IsBackup = isImport;
-            objbasicDetail.Country = "null";
+            UserBasicDetail objbasicDetail = new UserBasicDetail { UserID = memberId, Password = Md5Encode(password), Address = memberAddress, SeedPhrases = seedPhrases, IsBackup = isImport, Country = "null" };
             List<Networks> listNetwork = new List<Networks>();
                Networks GethNetwork = new Networks { Symbol = "ETH", Name = "Ethereum Mainnet", ExplorerURL = "https://etherscan.io", IdNetworks = "1", Url = "https://mainnet.infura.io/v3/", Logo = "/images/network/eth_logo.png" };
                listNetwork.Add(GethNetwork);

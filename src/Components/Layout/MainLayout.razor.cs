@@ -1,15 +1,8 @@
-using VelteVik.Contracts;
 using VelteVik.Model;
-using VelteVik.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.JSInterop;
-using Raft.Services;
 using System.Numerics;
-using static VelteVik.Model.Assets;
-using static VelteVik.Services.AuthenticationService;
-using static VelteVik.Services.DistributedDataStore;
-using static VelteVik.Services.NetworkingService;
 namespace VelteVik.Components.Layout;
 
 public partial class MainLayout : LayoutComponentBase
@@ -23,7 +16,7 @@ public partial class MainLayout : LayoutComponentBase
     //====================================== Wallet ================================
 
     bool isShowKey = false;
-    Account updateAccount= new Account();
+    Account? updateAccount;
     bool isConfirmDeleteAccount = false;
     int selectedAccountId = 0; // Store the selected account id for deletion
     Asset assetCurrent;
@@ -32,15 +25,15 @@ public partial class MainLayout : LayoutComponentBase
     bool isCheckedConfirmImportAccount = false;
     //=========================== send coin  ==============
 
-    static Asset AssetSend = new Asset();
+    static Asset? AssetSend;
 
     //================================= swap ======================
-    static Asset AssetSwapSell = new Asset();
+    static Asset? AssetSwapSell;
     /// <summary>
     /// Static, so the sell and buy assets, like the send asset, are shared by every MainLayout
     /// instance and keep their values when the layout is recreated.
     /// </summary>
-    static Asset AssetSwapBuy = new Asset();
+    static Asset? AssetSwapBuy;
     /// <summary>
     /// Swap tolerance, starting at 0.01 until the user changes it.
     /// </summary>

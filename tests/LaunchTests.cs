@@ -1,0 +1,41 @@
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Storage;
+using VelteVik.Components.Pages;
+using VelteVik.Model;
+using Xunit;
+
+namespace VelteVik.Tests;
+
+[Collection("App")]
+public class LaunchTests(AppFixture fixture)
+{
+    [Fact]
+    public async Task LaunchWithoutWalletSeedsNetworksAndGoesHome()
+    {
+        using var ctx = fixture.NewContext();
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+
+        var launch = ctx.Render<AppLaunch>();
+
+        launch.WaitForAssertion(() => Assert.EndsWith("/home", nav.Uri));
+        Assert.Equal(new[] { "1", "56" }, Setting.userNetworks!.Select(n => n.IdNetworks));
+        Assert.Equal("56", Setting.networksActive!.IdNetworks);
+        Assert.NotNull(await SecureStorage.GetAsync("userNetworks"));
+        Assert.Equal(6, Setting.fullNetworks!.Count);
+    }
+
+    [Fact]
+    public async Task LaunchWithStoredWalletGoesToLogin()
+    {
+        using var ctx = fixture.NewContext();
+        await SecureStorage.SetAsync("UserBasicDetail", "{\"UserID\":3,\"Password\":\"x\",\"Address\":\"0x00\",\"SeedPhrases\":\"a\",\"IsBackup\":false,\"Country\":\"null\"}");
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+
+        var launch = ctx.Render<AppLaunch>();
+
+        launch.WaitForAssertion(() => Assert.EndsWith("/login", nav.Uri));
+        Assert.Equal(3, Setting.UserBasicDetail!.UserID);
+    }
+}
