@@ -1,3 +1,4 @@
+using Microsoft.Extensions.FileProviders;
 using VelteVik.Components;
 using VelteVik.Model;
 using VelteVik.Servies;
@@ -17,5 +18,11 @@ Setting.BaseUrl = builder.Configuration["BaseUrl"] ?? Setting.BaseUrl;
 var app = builder.Build();
 app.UseAntiforgery();
 app.MapStaticAssets();
+// The host page's front-end packages, installed by npm ci at the repository's root.
+app.UseStaticFiles(new StaticFileOptions
+{
+    FileProvider = new PhysicalFileProvider(Path.GetFullPath(Path.Combine(builder.Environment.ContentRootPath, "..", "node_modules"))),
+    RequestPath = "/lib"
+});
 app.MapRazorComponents<App>().AddInteractiveServerRenderMode();
 app.Run();
