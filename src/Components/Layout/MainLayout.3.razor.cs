@@ -219,11 +219,11 @@ public partial class MainLayout
                 var userAccountList = Newtonsoft.Json.JsonConvert.SerializeObject(Setting.userAccount);
                 await SecureStorage.SetAsync("userAccount", userAccountList);
                 await JSRuntime.InvokeVoidAsync("CloseModel", "ModalBasic");
-                this.StateHasChanged();
+                LoadCurrency();
             }
             else
             {
-                await JSRuntime.InvokeVoidAsync("ShowMgs", "Transaction error. Please check the information.");
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Transaction error. Please check the information.");
             }
             UnLockUI();
             this.StateHasChanged();
@@ -285,7 +285,7 @@ public partial class MainLayout
         var networksActive = Newtonsoft.Json.JsonConvert.SerializeObject(Setting.networksActive);
         SecureStorage.SetAsync("networksActive", networksActive);
         JSRuntime.InvokeVoidAsync("CloseModel", "ModalBasic");
-        this.StateHasChanged();
+        LoadCurrency();
     }
 
     // Method to determine if an item is checked
@@ -536,11 +536,11 @@ public partial class MainLayout
                 privateKey = "";
                 isCheckedConfirmImportAccount = false;
                 isDisabledConfirmImportAccount = true;
-                this.StateHasChanged();
+                LoadCurrency();
             }
             else
             {
-                await JSRuntime.InvokeVoidAsync("ShowMgs", "Transaction error. Please check the information.");
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Transaction error. Please check the information.");
             }
             UnLockUI();
             this.StateHasChanged();
@@ -659,7 +659,7 @@ public partial class MainLayout
             }
             else
             {
-                await JSRuntime.InvokeVoidAsync("ShowMgs", "Transaction error. Please check the information.");
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Transaction error. Please check the information.");
             }
             UnLockUI();
             this.StateHasChanged();

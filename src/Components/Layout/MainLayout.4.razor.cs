@@ -11,7 +11,7 @@ using System.Text;
 
 namespace VelteVik.Components.Layout
 {
-    public partial class MainLayout
+    public partial class MainLayout : IDisposable
     {
         private async void SwapAsset()
         {
@@ -111,6 +111,7 @@ namespace VelteVik.Components.Layout
                 await JSRuntime.InvokeVoidAsync("ShowMsg", swapRespone.ErrorMessage);
             }
             CancelSwapAsset();
+            UnLockUI();
         }
         private void SwapTokenSetMaxAmount()
         {
@@ -222,7 +223,7 @@ namespace VelteVik.Components.Layout
                 SecureStorage.SetAsync("fullNetworks", fullNetworks);
                 string networksActive = JsonConvert.SerializeObject(Setting.networksActive);
                 SecureStorage.SetAsync("networksActive", networksActive);
-                this.StateHasChanged();
+                LoadCurrency();
             }
         }
         private void UpdateMainLayoutRequested()
@@ -451,7 +452,7 @@ namespace VelteVik.Components.Layout
                         Setting.userNotifications.Numbers = 0;
                     }
                     Setting.userNotifications.data = getUserResponse.data.data;
-                    Setting.userNotifications.Numbers = 10;
+                    Setting.userNotifications.Numbers = getUserResponse.data.data?.Count ?? 0;
                     string userNotifications = JsonConvert.SerializeObject(Setting.userNotifications);
                     await SecureStorage.SetAsync("userNotifications", userNotifications);
                     this.StateHasChanged();

@@ -97,7 +97,7 @@ public partial class MainLayout : LayoutComponentBase
     private List<string> password = new List<string>();
     private string qrcodeOK = "";
 
-    private static string secretKey = "YOUR_SECRET_KEY";
+    private static string secretKey = Pages.P2p.secretKey;
     private static string issuer = "veltevikApp";
     private static string SendTokenTo = "";
     private static string sendTokenToValidate = "";
@@ -149,7 +149,7 @@ public partial class MainLayout : LayoutComponentBase
         }
         else
         {
-            await JSRuntime.InvokeVoidAsync("ShowMgs", "Transaction error. Please check the information.");
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Transaction error. Please check the information.");
         }
         UnLockUI();
         StateHasChanged();

@@ -43,11 +43,11 @@ public class MyGift : ComponentBase
     private IJSRuntime JSRuntime { get; set; }
 
     /// <summary>
-    /// The Bootstrap tab links target overview2 and settings2. These must match the tab pane ids
+    /// The Bootstrap tab links target giftUnused and giftUsed. These must match the tab pane ids
     /// rendered in RenderUnusedTab and RenderUsedTab.
     /// </summary>
     private const string TabsHeaderMarkup =
-        "<div class=\"extraHeader\"><div style=\"width:100%\"><h4 class=\"title custom-title\">Gift card</h4></div>\r\n        <ul class=\"nav nav-tabs lined\" role=\"tablist\"><li class=\"nav-item\"><a class=\"nav-link active\" data-bs-toggle=\"tab\" href=\"#overview2\" role=\"tab\">\r\n                    Unused\r\n                </a></li>\r\n            <li class=\"nav-item\"><a class=\"nav-link\" data-bs-toggle=\"tab\" href=\"#settings2\" role=\"tab\">\r\n                    Used\r\n                </a></li></ul></div>\r\n    ";
+        "<div class=\"extraHeader\"><div style=\"width:100%\"><h4 class=\"title custom-title\">Gift card</h4></div>\r\n        <ul class=\"nav nav-tabs lined\" role=\"tablist\"><li class=\"nav-item\"><a class=\"nav-link active\" data-bs-toggle=\"tab\" href=\"#giftUnused\" role=\"tab\">\r\n                    Unused\r\n                </a></li>\r\n            <li class=\"nav-item\"><a class=\"nav-link\" data-bs-toggle=\"tab\" href=\"#giftUsed\" role=\"tab\">\r\n                    Used\r\n                </a></li></ul></div>\r\n    ";
 
     private const string UnusedNoDataMarkup =
         "<div class=\"row\"><div class=\"col-12 mt-2 mb-2 transparent\"><p class=\"text-danger transparent w-100\">\r\n                                        No data\r\n                                    </p></div></div>";
@@ -98,7 +98,7 @@ public class MyGift : ComponentBase
     {
         builder.OpenElement(7, "div");
         builder.AddAttribute(8, "class", "tab-pane fade show active");
-        builder.AddAttribute(9, "id", "overview2");
+        builder.AddAttribute(9, "id", "giftUnused");
         builder.AddAttribute(10, "role", "tabpanel");
         builder.OpenElement(11, "div");
         builder.AddAttribute(12, "style", "position: relative; height:100vh");
@@ -194,7 +194,7 @@ public class MyGift : ComponentBase
     {
         builder.OpenElement(58, "div");
         builder.AddAttribute(59, "class", "tab-pane fade");
-        builder.AddAttribute(60, "id", "settings2");
+        builder.AddAttribute(60, "id", "giftUsed");
         builder.AddAttribute(61, "role", "tabpanel");
 
         if (GiftUsed != null && GiftUsed.Count > 0)

@@ -23,7 +23,7 @@ namespace VelteVik.Components.Pages
         private int isP2pFormInput = 1;
         private string P2pAmount = "";
         private string p2pAmountValidate = "";
-        private static string secretKey = "REPLACE_WITH_JWT_SECRET_KEY_0000";
+        internal static string secretKey = "REPLACE_WITH_JWT_SECRET_KEY_0000";
         private static string issuer = "veltevikApp";
 
         private string BankName = "";
