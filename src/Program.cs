@@ -10,7 +10,9 @@ builder.WebHost.UseStaticWebAssets();
 
 builder.Services.AddRazorComponents().AddInteractiveServerComponents();
 builder.Services.AddSingleton<IAppServices, AppServices>();
-builder.Services.AddSingleton<EventService>();
+// One EventService per circuit, as the MAUI app had one per web view: its events reach only the
+// components of the same browser tab (a singleton would call into other circuits' components).
+builder.Services.AddScoped<EventService>();
 
 // The backend's address: appsettings.json or --BaseUrl=http://127.0.0.1:PORT/ on the command line.
 Setting.BaseUrl = builder.Configuration["BaseUrl"] ?? Setting.BaseUrl;
