@@ -1,5 +1,10 @@
+using System.Reflection;
+using AngleSharp.Dom;
 using Bunit;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using VelteVik.Components.Layout;
+using VelteVik.Components.Pages;
 using VelteVik.Model;
 using VelteVik.Servies;
 using Xunit;
@@ -7,8 +12,8 @@ using Xunit;
 namespace VelteVik.Tests;
 
 /// <summary>
-/// The app's static state (Setting, SecureStorage) is shared, so every test runs in this one
-/// collection, in sequence, and takes a fresh context from the fixture.
+/// The app's static state (Setting, SecureStorage, the components' static fields) is shared, so every
+/// test runs in this one collection, in sequence, and takes a fresh context from the fixture.
 /// </summary>
 [CollectionDefinition("App", DisableParallelization = true)]
 public class AppCollection : ICollectionFixture<AppFixture>
@@ -17,40 +22,81 @@ public class AppCollection : ICollectionFixture<AppFixture>
 
 public class AppFixture : IDisposable
 {
+    public const string Password = "123456";
     readonly string storageDir = Path.Combine(Path.GetTempPath(), "veltevik-tests-" + Guid.NewGuid().ToString("N"));
+    readonly WebApplication shop;
 
     public AppFixture()
     {
+        BunitContext.DefaultWaitTimeout = TimeSpan.FromSeconds(10);
         Directory.CreateDirectory(storageDir);
         Environment.SetEnvironmentVariable("VELTEVIK_STORAGE", Path.Combine(storageDir, "storage.json"));
+        // The backend replacement, in-process on a free loopback port.
+        shop = ShopApi.ShopServer.Build(new[] { "--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning" });
+        shop.StartAsync().GetAwaiter().GetResult();
+        Setting.BaseUrl = shop.Urls.First() + "/";
     }
 
     /// <summary>
-    /// Empties the stored state and Setting, and answers a bunit context joined as Program joins
-    /// the app: the real AppServices and EventService, JS interop in loose mode.
+    /// Empties the stored state, Setting and the components' static fields, and answers a bunit
+    /// context joined as Program joins the app: the real AppServices and EventService, JS interop in
+    /// loose mode.
     /// </summary>
     public BunitContext NewContext()
     {
         File.Delete(Path.Combine(storageDir, "storage.json"));
-        Setting.UserBasicDetail = null;
-        Setting.userNotifications = null;
-        Setting.userCart = null;
-        Setting.userNetworks = null;
-        Setting.fullNetworks = null;
-        Setting.networksActive = null;
-        Setting.assetsActive = null;
-        Setting.userAccount = null;
-        Setting.accountActive = null;
+        foreach (var property in typeof(Setting).GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.Name != nameof(Setting.BaseUrl)))
+        {
+            property.SetValue(null, null);
+        }
+        foreach (var name in new[] { "Sponsor", "ImportSponsor", "SendTokenTo", "SendTokenAmount" })
+        {
+            SetStatic(typeof(MainLayout), name, "");
+        }
+        foreach (var name in new[] { "AssetSend", "AssetSwapSell", "AssetSwapBuy" })
+        {
+            SetStatic(typeof(MainLayout), name, null);
+        }
+        SetStatic(typeof(MyGift), "Receiver", "");
 
         var ctx = new BunitContext();
         ctx.JSInterop.Mode = JSRuntimeMode.Loose;
         ctx.Services.AddSingleton<IAppServices, AppServices>();
-        ctx.Services.AddSingleton<EventService>();
+        ctx.Services.AddScoped<EventService>();
         return ctx;
+    }
+
+    static void SetStatic(Type type, string name, object? value) =>
+        type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static)!.SetValue(null, value);
+
+    /// <summary>
+    /// Launches the app and creates a wallet through the layout's Create Wallet dialog, as a user
+    /// does; answers the layout once the new account's balances are loaded.
+    /// </summary>
+    public IRenderedComponent<MainLayout> CreateWallet(BunitContext ctx, string sponsor = "")
+    {
+        var launch = ctx.Render<AppLaunch>();
+        launch.WaitForAssertion(() => Assert.NotNull(Setting.fullNetworks));
+        var layout = ctx.Render<MainLayout>();
+        layout.Find("#password1").Input(Password);
+        layout.Find("#password2").Input(Password);
+        layout.Find("#createSponsor").Input(sponsor);
+        layout.Find("#termsModal button.w100-bt1").Click();
+        layout.Find("#CreateWalletModel button.btn-lg").Click();
+        layout.WaitForAssertion(() => Assert.Equal(3, Setting.assetsActive?.Count));
+        return layout;
     }
 
     public void Dispose()
     {
+        shop.StopAsync().GetAwaiter().GetResult();
         Directory.Delete(storageDir, true);
     }
+}
+
+public static class RenderedExtensions
+{
+    /// <summary>The first element matching the selector whose trimmed text is the given text.</summary>
+    public static IElement FindByText<T>(this IRenderedComponent<T> cut, string selector, string text) where T : Microsoft.AspNetCore.Components.IComponent =>
+        cut.FindAll(selector).First(e => e.TextContent.Trim() == text);
 }
