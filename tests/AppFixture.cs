@@ -1,6 +1,7 @@
 using System.Reflection;
 using AngleSharp.Dom;
 using Bunit;
+using Bunit.Rendering;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using VelteVik.Components.Layout;
@@ -99,4 +100,24 @@ public static class RenderedExtensions
     /// <summary>The first element matching the selector whose trimmed text is the given text.</summary>
     public static IElement FindByText<T>(this IRenderedComponent<T> cut, string selector, string text) where T : Microsoft.AspNetCore.Components.IComponent =>
         cut.FindAll(selector).First(e => e.TextContent.Trim() == text);
+
+    /// <summary>
+    /// Runs a find-and-trigger step again when an answer that arrived in between re-rendered the
+    /// element away (the app's async void handlers re-render whenever their call returns).
+    /// </summary>
+    public static void Retry(Action step)
+    {
+        for (var attempt = 0; ; attempt++)
+        {
+            try
+            {
+                step();
+                return;
+            }
+            catch (UnknownEventHandlerIdException) when (attempt < 20)
+            {
+                Thread.Sleep(50);
+            }
+        }
+    }
 }
