@@ -88,6 +88,34 @@ public class AppFixture : IDisposable
         return layout;
     }
 
+    /// <summary>
+    /// Adds the category's first product to the cart count times from its product list, then pays
+    /// for the cart in the layout's cart dialogs; answers the buy's id from the detail route.
+    /// </summary>
+    public int BuyFromCart(BunitContext ctx, IRenderedComponent<MainLayout> layout, string categoryId, int count)
+    {
+        var list = ctx.Render<ProductList>(p => p.Add(c => c.CategoryId, categoryId));
+        list.WaitForAssertion(() => Assert.NotEmpty(list.FindAll("button.btn-warning")));
+        for (var i = 1; i <= count; i++)
+        {
+            AddToCart(list, 0, i);
+        }
+        layout.Render();
+        RenderedExtensions.Retry(() => layout.FindByText("#CartDetail button", "Payment").Click());
+        layout.WaitForAssertion(() => Assert.False(layout.FindByText("#CartConfirm button", "Buy Now").HasAttribute("disabled")));
+        RenderedExtensions.Retry(() => layout.FindByText("#CartConfirm button", "Buy Now").Click());
+        var nav = ctx.Services.GetRequiredService<Microsoft.AspNetCore.Components.NavigationManager>();
+        layout.WaitForAssertion(() => Assert.Contains("/buydetail/", nav.Uri));
+        return int.Parse(nav.Uri.Split('/').Last());
+    }
+
+    /// <summary>Clicks a product's Add to Cart and waits until the cart holds units in all.</summary>
+    public static void AddToCart(IRenderedComponent<ProductList> list, int product, int units)
+    {
+        RenderedExtensions.Retry(() => list.FindAll("button.btn-warning")[product].Click());
+        list.WaitForAssertion(() => Assert.Equal(units, Setting.userCart?.products.Sum(p => p.amount)));
+    }
+
     public void Dispose()
     {
         shop.StopAsync().GetAwaiter().GetResult();
@@ -117,6 +145,23 @@ public static class RenderedExtensions
             catch (UnknownEventHandlerIdException) when (attempt < 20)
             {
                 Thread.Sleep(50);
+            }
+        }
+    }
+
+    /// <summary>Retry for a step whose handler is awaited.</summary>
+    public static async Task RetryAsync(Func<Task> step)
+    {
+        for (var attempt = 0; ; attempt++)
+        {
+            try
+            {
+                await step();
+                return;
+            }
+            catch (UnknownEventHandlerIdException) when (attempt < 20)
+            {
+                await Task.Delay(50);
             }
         }
     }

@@ -49,9 +49,9 @@ public class MarketTests(AppFixture fixture)
         fixture.CreateWallet(ctx);
         var list = ctx.Render<ProductList>(p => p.Add(c => c.CategoryId, "2"));
         list.WaitForAssertion(() => Assert.Contains("Apple", list.Markup));
-        list.FindAll("button.btn-warning")[1].Click();
-        list.FindAll("button.btn-warning")[1].Click();
-        list.FindAll("button.btn-warning")[0].Click();
+        AppFixture.AddToCart(list, 1, 1);
+        AppFixture.AddToCart(list, 1, 2);
+        AppFixture.AddToCart(list, 0, 3);
 
         Assert.Equal(new[] { (202, 2), (201, 1) }, Setting.userCart!.products.Select(p => (p.ProductId, p.amount)));
         Assert.Equal(110, Setting.userCart.Totals);
@@ -64,8 +64,8 @@ public class MarketTests(AppFixture fixture)
         var layout = fixture.CreateWallet(ctx);
         var list = ctx.Render<ProductList>(p => p.Add(c => c.CategoryId, "2"));
         list.WaitForAssertion(() => Assert.Contains("Apple", list.Markup));
-        list.FindAll("button.btn-warning")[1].Click();
-        list.FindAll("button.btn-warning")[0].Click();
+        AppFixture.AddToCart(list, 1, 1);
+        AppFixture.AddToCart(list, 0, 2);
         layout.Render();
 
         RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn")[1].Click());
