@@ -59,6 +59,9 @@ public class AppFixture : IDisposable
             SetStatic(typeof(MainLayout), name, null);
         }
         SetStatic(typeof(MyGift), "Receiver", "");
+        SetStatic(typeof(P2p), "IsBuyAction", true);
+        SetStatic(typeof(P2p), "P2pAssets", null);
+        SetStatic(typeof(P2p), "P2pPaymentMethod", "1");
 
         var ctx = new BunitContext();
         ctx.JSInterop.Mode = JSRuntimeMode.Loose;

@@ -38,4 +38,25 @@ public class LaunchTests(AppFixture fixture)
         launch.WaitForAssertion(() => Assert.EndsWith("/login", nav.Uri));
         Assert.Equal(3, Setting.UserBasicDetail!.UserID);
     }
+
+    [Fact]
+    public void UnlockNeedsTheWalletPasswordAndLogOutLocksAgain()
+    {
+        using var ctx = fixture.NewContext();
+        var layout = fixture.CreateWallet(ctx);
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+        var login = ctx.Render<Login>();
+
+        login.FindByText("button", "Unlock").Click();
+        Assert.Contains("Password is required.", login.Markup);
+        login.Find("#loginPassword").Change("654321");
+        login.FindByText("button", "Unlock").Click();
+        Assert.Contains("Password is invalid", login.Markup);
+        login.Find("#loginPassword").Change(AppFixture.Password);
+        login.FindByText("button", "Unlock").Click();
+        Assert.EndsWith("/home", nav.Uri);
+
+        RenderedExtensions.Retry(() => layout.FindByText("#sidebarPanel a", "Log out").Click());
+        Assert.EndsWith("/login", nav.Uri);
+    }
 }
