@@ -26,6 +26,7 @@ public class AppFixture : IDisposable
     public const string Password = "123456";
     readonly string storageDir = Path.Combine(Path.GetTempPath(), "veltevik-tests-" + Guid.NewGuid().ToString("N"));
     readonly WebApplication shop;
+    static BunitContext? current;
 
     public AppFixture()
     {
@@ -63,7 +64,7 @@ public class AppFixture : IDisposable
         SetStatic(typeof(P2p), "P2pAssets", null);
         SetStatic(typeof(P2p), "P2pPaymentMethod", "1");
 
-        var ctx = new BunitContext();
+        var ctx = current = new BunitContext();
         ctx.JSInterop.Mode = JSRuntimeMode.Loose;
         ctx.Services.AddSingleton<IAppServices, AppServices>();
         ctx.Services.AddScoped<EventService>();
@@ -82,11 +83,11 @@ public class AppFixture : IDisposable
         var launch = ctx.Render<AppLaunch>();
         launch.WaitForAssertion(() => Assert.NotNull(Setting.fullNetworks));
         var layout = ctx.Render<MainLayout>();
-        layout.Find("#password1").Input(Password);
-        layout.Find("#password2").Input(Password);
-        layout.Find("#createSponsor").Input(sponsor);
-        layout.Find("#termsModal button.w100-bt1").Click();
-        layout.Find("#CreateWalletModel button.btn-lg").Click();
+        RenderedExtensions.Retry(() => layout.Find("#password1").Input(Password));
+        RenderedExtensions.Retry(() => layout.Find("#password2").Input(Password));
+        RenderedExtensions.Retry(() => layout.Find("#createSponsor").Input(sponsor));
+        RenderedExtensions.Retry(() => layout.Find("#termsModal button.w100-bt1").Click());
+        RenderedExtensions.Retry(() => layout.Find("#CreateWalletModel button.btn-lg").Click());
         layout.WaitForAssertion(() => Assert.Equal(3, Setting.assetsActive?.Count));
         return layout;
     }
@@ -112,6 +113,9 @@ public class AppFixture : IDisposable
         return int.Parse(nav.Uri.Split('/').Last());
     }
 
+    /// <summary>Waits for the work queued on the current context's renderer.</summary>
+    public static void Settle() => current?.Renderer.Dispatcher.InvokeAsync(() => { }).GetAwaiter().GetResult();
+
     /// <summary>Clicks a product's Add to Cart and waits until the cart holds units in all.</summary>
     public static void AddToCart(IRenderedComponent<ProductList> list, int product, int units)
     {
@@ -134,7 +138,8 @@ public static class RenderedExtensions
 
     /// <summary>
     /// Runs a find-and-trigger step again when an answer that arrived in between re-rendered the
-    /// element away (the app's async void handlers re-render whenever their call returns).
+    /// element away (the app's async void handlers re-render whenever their call returns), and
+    /// waits until the renderer has handled the event, which it queues while it is busy.
     /// </summary>
     public static void Retry(Action step)
     {
@@ -143,6 +148,7 @@ public static class RenderedExtensions
             try
             {
                 step();
+                AppFixture.Settle();
                 return;
             }
             catch (UnknownEventHandlerIdException) when (attempt < 20)

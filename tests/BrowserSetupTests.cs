@@ -15,10 +15,10 @@ public class BrowserSetupTests(AppFixture fixture)
         using var ctx = fixture.NewContext();
         var browser = ctx.Render<Browser>();
 
-        browser.FindByText("button", "Go").Click();
+        RenderedExtensions.Retry(() => browser.FindByText("button", "Go").Click());
         Assert.DoesNotContain(ctx.JSInterop.Invocations, i => i.Identifier == "openWebPage");
-        browser.Find("#txtWebUrl").Change(" http://127.0.0.1:5000/p2p ");
-        browser.FindByText("button", "Go").Click();
+        RenderedExtensions.Retry(() => browser.Find("#txtWebUrl").Change(" http://127.0.0.1:5000/p2p "));
+        RenderedExtensions.Retry(() => browser.FindByText("button", "Go").Click());
 
         Assert.Equal("http://127.0.0.1:5000/p2p", ctx.JSInterop.VerifyInvoke("openWebPage").Arguments[0]);
     }

@@ -47,13 +47,13 @@ public class LaunchTests(AppFixture fixture)
         var nav = ctx.Services.GetRequiredService<NavigationManager>();
         var login = ctx.Render<Login>();
 
-        login.FindByText("button", "Unlock").Click();
+        RenderedExtensions.Retry(() => login.FindByText("button", "Unlock").Click());
         Assert.Contains("Password is required.", login.Markup);
-        login.Find("#loginPassword").Change("654321");
-        login.FindByText("button", "Unlock").Click();
+        RenderedExtensions.Retry(() => login.Find("#loginPassword").Change("654321"));
+        RenderedExtensions.Retry(() => login.FindByText("button", "Unlock").Click());
         Assert.Contains("Password is invalid", login.Markup);
-        login.Find("#loginPassword").Change(AppFixture.Password);
-        login.FindByText("button", "Unlock").Click();
+        RenderedExtensions.Retry(() => login.Find("#loginPassword").Change(AppFixture.Password));
+        RenderedExtensions.Retry(() => login.FindByText("button", "Unlock").Click());
         Assert.EndsWith("/home", nav.Uri);
 
         RenderedExtensions.Retry(() => layout.FindByText("#sidebarPanel a", "Log out").Click());

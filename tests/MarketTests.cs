@@ -28,11 +28,11 @@ public class MarketTests(AppFixture fixture)
         var gift = ctx.Render<Gift>();
         gift.WaitForAssertion(() => Assert.Equal(10, gift.FindAll("h3").Count));
 
-        gift.FindByText("button", "Load More").Click();
+        RenderedExtensions.Retry(() => gift.FindByText("button", "Load More").Click());
         gift.WaitForAssertion(() => Assert.Equal(12, gift.FindAll("h3").Count));
         Assert.Empty(gift.FindAll("button"));
 
-        gift.Find("#txtSearchCategory").Change("STEAM");
+        RenderedExtensions.Retry(() => gift.Find("#txtSearchCategory").Change("STEAM"));
         gift.WaitForAssertion(() => Assert.Equal("Steam", gift.Find("h3").TextContent));
         Assert.Single(gift.FindAll("h3"));
         Assert.Equal("productlist/5", gift.Find("a.card").GetAttribute("href"));

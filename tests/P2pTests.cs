@@ -15,10 +15,10 @@ public class P2pTests(AppFixture fixture)
     {
         var p2p = ctx.Render<P2p>();
         p2p.WaitForAssertion(() => Assert.Equal(3, p2p.FindAll("select")[1].Children.Length));
-        p2p.FindAll("select")[0].Change(type);
-        p2p.FindAll("select")[1].Change("USDT");
-        p2p.Find("#swapDdlBuyContract").Change(method);
-        p2p.Find("input[type=text]").Change(amount);
+        RenderedExtensions.Retry(() => p2p.FindAll("select")[0].Change(type));
+        RenderedExtensions.Retry(() => p2p.FindAll("select")[1].Change("USDT"));
+        RenderedExtensions.Retry(() => p2p.Find("#swapDdlBuyContract").Change(method));
+        RenderedExtensions.Retry(() => p2p.Find("input[type=text]").Change(amount));
         RenderedExtensions.Retry(() => p2p.FindByText("button", "Continues").Click());
         return p2p;
     }
@@ -59,10 +59,9 @@ public class P2pTests(AppFixture fixture)
         RenderedExtensions.Retry(() => p2p.FindByText("button", "Confirm").Click());
         Assert.Contains("Bank Name is required", p2p.Markup);
 
-        var inputs = p2p.FindAll("input");
-        inputs[0].Change("My Bank");
-        p2p.FindAll("input")[1].Change("12345");
-        p2p.FindAll("input")[2].Change("ME");
+        RenderedExtensions.Retry(() => p2p.FindAll("input")[0].Change("My Bank"));
+        RenderedExtensions.Retry(() => p2p.FindAll("input")[1].Change("12345"));
+        RenderedExtensions.Retry(() => p2p.FindAll("input")[2].Change("ME"));
         RenderedExtensions.Retry(() => p2p.FindByText("button", "Confirm").Click());
         var nav = ctx.Services.GetRequiredService<NavigationManager>();
         p2p.WaitForAssertion(() => Assert.Contains("/p2pdetail/", nav.Uri));

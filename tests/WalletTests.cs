@@ -34,16 +34,16 @@ public class WalletTests(AppFixture fixture)
     {
         using var ctx = fixture.NewContext();
         var layout = ctx.Render<MainLayout>();
-        layout.Find("#password1").Input(AppFixture.Password);
-        layout.Find("#password2").Input(AppFixture.Password);
-        layout.Find("#termsModal button.w100-bt1").Click();
+        RenderedExtensions.Retry(() => layout.Find("#password1").Input(AppFixture.Password));
+        RenderedExtensions.Retry(() => layout.Find("#password2").Input(AppFixture.Password));
+        RenderedExtensions.Retry(() => layout.Find("#termsModal button.w100-bt1").Click());
 
-        layout.Find("#createSponsor").Input("abc");
+        RenderedExtensions.Retry(() => layout.Find("#createSponsor").Input("abc"));
         Assert.Contains("Sponsor is invalid", layout.Markup);
         Assert.True(layout.Find("#CreateWalletModel button.btn-lg").HasAttribute("disabled"));
 
-        layout.Find("#createSponsor").Input("zzzzzz");
-        layout.Find("#CreateWalletModel button.btn-lg").Click();
+        RenderedExtensions.Retry(() => layout.Find("#createSponsor").Input("zzzzzz"));
+        RenderedExtensions.Retry(() => layout.Find("#CreateWalletModel button.btn-lg").Click());
         layout.WaitForAssertion(() => Assert.Contains("Sponsor is invalid", layout.Markup));
         Assert.Null(Setting.UserBasicDetail);
     }
@@ -61,16 +61,16 @@ public class WalletTests(AppFixture fixture)
         }
         using var ctx = fixture.NewContext();
         var layout = ctx.Render<MainLayout>();
-        layout.Find("#password3").Input("654321");
-        layout.Find("#password4").Input("654321");
-        layout.Find("#ImporttermsModal button.w100-bt1").Click();
+        RenderedExtensions.Retry(() => layout.Find("#password3").Input("654321"));
+        RenderedExtensions.Retry(() => layout.Find("#password4").Input("654321"));
+        RenderedExtensions.Retry(() => layout.Find("#ImporttermsModal button.w100-bt1").Click());
 
-        layout.Find("#ImportWalletModel textarea").Input(string.Join(' ', phrase.Split(' ').Skip(1)));
+        RenderedExtensions.Retry(() => layout.Find("#ImportWalletModel textarea").Input(string.Join(' ', phrase.Split(' ').Skip(1))));
         Assert.Contains("Seed phrase is invalid (12 word).", layout.Markup);
         Assert.True(layout.Find("#ImportWalletModel button.btn-lg").HasAttribute("disabled"));
 
-        layout.Find("#ImportWalletModel textarea").Input(phrase);
-        layout.Find("#ImportWalletModel button.btn-lg").Click();
+        RenderedExtensions.Retry(() => layout.Find("#ImportWalletModel textarea").Input(phrase));
+        RenderedExtensions.Retry(() => layout.Find("#ImportWalletModel button.btn-lg").Click());
         layout.WaitForAssertion(() => Assert.Equal(memberId, Setting.UserBasicDetail?.UserID));
         Assert.True(Setting.UserBasicDetail!.IsBackup);
         Assert.Equal(new EventService().Md5Encode("654321"), Setting.UserBasicDetail.Password);
@@ -82,7 +82,7 @@ public class WalletTests(AppFixture fixture)
         using var ctx = fixture.NewContext();
         var layout = fixture.CreateWallet(ctx);
 
-        layout.FindByText("#sidebarPanel a", "Receive").Click();
+        RenderedExtensions.Retry(() => layout.FindByText("#sidebarPanel a", "Receive").Click());
 
         var call = ctx.JSInterop.VerifyInvoke("generateQrCode");
         Assert.Equal(new object[] { Setting.accountActive!.Address, "qrCodeContainer" }, call.Arguments);
@@ -94,19 +94,19 @@ public class WalletTests(AppFixture fixture)
         using var ctx = fixture.NewContext();
         var layout = fixture.CreateWallet(ctx);
         var receiver = "0x" + new string('b', 40);
-        layout.Find("#ddlAsset").Change("USDT");
+        RenderedExtensions.Retry(() => layout.Find("#ddlAsset").Change("USDT"));
 
-        layout.Find("#txtReceiver").Change("0x1234");
-        layout.Find("input[placeholder='Enter an amount']").Change("500");
-        layout.FindByText("#sendActionSheet button", "Send").Click();
+        RenderedExtensions.Retry(() => layout.Find("#txtReceiver").Change("0x1234"));
+        RenderedExtensions.Retry(() => layout.Find("input[placeholder='Enter an amount']").Change("500"));
+        RenderedExtensions.Retry(() => layout.FindByText("#sendActionSheet button", "Send").Click());
         Assert.Contains("Address is invalid", layout.Markup);
         Assert.Contains("Account balance is insufficient", layout.Markup);
 
-        layout.Find("#txtReceiver").Change(receiver);
-        layout.Find("input[placeholder='Enter an amount']").Change("40");
-        layout.FindByText("#sendActionSheet button", "Send").Click();
+        RenderedExtensions.Retry(() => layout.Find("#txtReceiver").Change(receiver));
+        RenderedExtensions.Retry(() => layout.Find("input[placeholder='Enter an amount']").Change("40"));
+        RenderedExtensions.Retry(() => layout.FindByText("#sendActionSheet button", "Send").Click());
         layout.WaitForAssertion(() => Assert.Contains("txtSendTokenGas", layout.Markup));
-        layout.FindByText("#sendActionSheet button", "Confirm").Click();
+        RenderedExtensions.Retry(() => layout.FindByText("#sendActionSheet button", "Confirm").Click());
 
         layout.WaitForAssertion(() => Assert.Equal(60, Balance("USDT").Amount));
         ctx.JSInterop.VerifyInvoke("ShowMsg").Arguments.Contains("Send token successfully");
@@ -117,16 +117,15 @@ public class WalletTests(AppFixture fixture)
     {
         using var ctx = fixture.NewContext();
         var layout = fixture.CreateWallet(ctx);
-        var selects = layout.FindAll("#exchangeActionSheet select");
-        selects[0].Change("ARC");
-        layout.FindAll("#exchangeActionSheet select")[1].Change("ARC");
+        RenderedExtensions.Retry(() => layout.FindAll("#exchangeActionSheet select")[0].Change("ARC"));
+        RenderedExtensions.Retry(() => layout.FindAll("#exchangeActionSheet select")[1].Change("ARC"));
         Assert.Contains("To must different From", layout.Markup);
 
-        layout.FindAll("#exchangeActionSheet select")[1].Change("USDT");
-        layout.Find("#exchangeActionSheet input[placeholder='Enter an amount']").Input("200");
-        layout.FindByText("#exchangeActionSheet button", "Swap").Click();
+        RenderedExtensions.Retry(() => layout.FindAll("#exchangeActionSheet select")[1].Change("USDT"));
+        RenderedExtensions.Retry(() => layout.Find("#exchangeActionSheet input[placeholder='Enter an amount']").Input("200"));
+        RenderedExtensions.Retry(() => layout.FindByText("#exchangeActionSheet button", "Swap").Click());
         layout.WaitForAssertion(() => Assert.StartsWith("9.98000", layout.Find("#txtSwapBuy").GetAttribute("value")));
-        layout.FindByText("#exchangeActionSheet button", "Confirm").Click();
+        RenderedExtensions.Retry(() => layout.FindByText("#exchangeActionSheet button", "Confirm").Click());
 
         layout.WaitForAssertion(() => Assert.Equal(110, Balance("USDT").Amount));
         Assert.Equal(800, Balance("ARC").Amount);
@@ -147,7 +146,7 @@ public class WalletTests(AppFixture fixture)
 
         Assert.Equal("abcdef", layout.Find("#createSponsor").GetAttribute("value"));
         Assert.Equal("123abc", layout.Find("#importSponsor").GetAttribute("value"));
-        layout.FindByText("#sendActionSheet button", "Send").Click();
+        RenderedExtensions.Retry(() => layout.FindByText("#sendActionSheet button", "Send").Click());
         Assert.DoesNotContain("Please enter or scan address", layout.Markup);
         Assert.Equal(address, layout.Find("#txtReceiver").GetAttribute("value"));
     }
