@@ -219,6 +219,7 @@ public partial class MainLayout
                 var userAccountList = Newtonsoft.Json.JsonConvert.SerializeObject(Setting.userAccount);
                 await SecureStorage.SetAsync("userAccount", userAccountList);
                 await JSRuntime.InvokeVoidAsync("CloseModel", "ModalBasic");
+                this.StateHasChanged();
                 LoadCurrency();
             }
             else
@@ -285,6 +286,7 @@ public partial class MainLayout
         var networksActive = Newtonsoft.Json.JsonConvert.SerializeObject(Setting.networksActive);
         SecureStorage.SetAsync("networksActive", networksActive);
         JSRuntime.InvokeVoidAsync("CloseModel", "ModalBasic");
+        this.StateHasChanged();
         LoadCurrency();
     }
 
@@ -536,6 +538,7 @@ public partial class MainLayout
                 privateKey = "";
                 isCheckedConfirmImportAccount = false;
                 isDisabledConfirmImportAccount = true;
+                this.StateHasChanged();
                 LoadCurrency();
             }
             else

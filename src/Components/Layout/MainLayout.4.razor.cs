@@ -223,6 +223,7 @@ namespace VelteVik.Components.Layout
                 SecureStorage.SetAsync("fullNetworks", fullNetworks);
                 string networksActive = JsonConvert.SerializeObject(Setting.networksActive);
                 SecureStorage.SetAsync("networksActive", networksActive);
+                this.StateHasChanged();
                 LoadCurrency();
             }
         }
