@@ -2,14 +2,14 @@ namespace VelteVik.Model
 {
     public class UserBasicDetail
     {
-        public required int UserID { get; set; }
+        public int UserID { get; set; }
 
-        public required string Password { get; set; }
+        public string Password { get; set; }
         
-        public required string Address { get; set; }
-        public required string SeedPhrases { get; set; }
-        public required bool IsBackup { get; set; }
+        public string Address { get; set; }
+        public string SeedPhrases { get; set; }
+        public bool IsBackup { get; set; }
 
-        public required string Country { get; set; }
+        public string Country { get; set; }
     }
 }

@@ -260,7 +260,13 @@ public partial class MainLayout : LayoutComponentBase
             userAccount.Add(objaountActive);
 
             //Setting BasicDetail
-            UserBasicDetail objbasicDetail = new UserBasicDetail { UserID = memberId, Password = Md5Encode(password), Address = memberAddress, SeedPhrases = seedPhrases, IsBackup = isImport, Country = "null" };
+            UserBasicDetail objbasicDetail = new UserBasicDetail();
+            objbasicDetail.UserID = memberId;
+            objbasicDetail.Password = Md5Encode(password);
+            objbasicDetail.Address = memberAddress;
+            objbasicDetail.SeedPhrases = seedPhrases;
+            objbasicDetail.IsBackup = isImport;
+            objbasicDetail.Country = "null";
             List<Networks> listNetwork = new List<Networks>();
                Networks GethNetwork = new Networks { Symbol = "ETH", Name = "Ethereum Mainnet", ExplorerURL = "https://etherscan.io", IdNetworks = "1", Url = "https://mainnet.infura.io/v3/", Logo = "/images/network/eth_logo.png" };
                listNetwork.Add(GethNetwork);
