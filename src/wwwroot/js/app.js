@@ -38,37 +38,41 @@ function generateQrCode(text, containerId) {
     new QRCode(container, { text: text, width: 200, height: 200 });
 }
 
-// What a read QR code fills, by the mode the components pass: the static [JSInvokable] setters.
+// What a read QR code fills, by the mode the components pass: the static [JSInvokable] setters,
+// and the input that shows the value, whose input and change events let the component validate it
+// as if it had been typed.
 var qrSetters = { "1": "UpdateSendTokenAddress", "2": "UpdateScanQRUser", "3": "UpdateImportScanQRUser", "4": "UpdateScanQRReceiver" };
+var qrInputs = { "1": "txtReceiver", "2": "createSponsor", "3": "importSponsor", "4": "receiverSend" };
 var qrScanner = null;
 
 function qrRead(mode, text) {
     DotNet.invokeMethodAsync("VelteVik", qrSetters[mode], text);
+    var input = document.getElementById(qrInputs[mode]);
+    if (input) {
+        input.value = text;
+        input.dispatchEvent(new Event("input", { bubbles: true }));
+        input.dispatchEvent(new Event("change", { bubbles: true }));
+    }
     stopQrScanner();
     CloseModel("CameraModel");
 }
 
-// Scans with the camera in the container, as the layout's Instascan script does. Without the
-// scanner library or a camera (as on this machine) the dialog opens and nothing is read.
+// Reads QR codes from the browser's camera in the container with html5-qrcode, once the dialog is
+// shown (the reader sizes its video to the container). A dialog closed while the camera was still
+// starting stops it once it runs.
 function startQrScanner(containerId, mode) {
+    document.getElementById("CameraModel").addEventListener("shown.bs.modal", function () {
+        var scanner = qrScanner = new Html5Qrcode(containerId);
+        scanner.start({ facingMode: "environment" }, { fps: 10 }, function (text) { qrRead(mode, text); })
+            .then(function () { if (qrScanner !== scanner) scanner.stop(); }, console.warn);
+    }, { once: true });
     OpenModel("CameraModel");
-    var container = document.getElementById(containerId);
-    if (!window.Instascan || !container) return;
-    var video = document.createElement("video");
-    container.appendChild(video);
-    qrScanner = new Instascan.Scanner({ video: video });
-    qrScanner.addListener("scan", function (text) { qrRead(mode, text); });
-    Instascan.Camera.getCameras().then(function (cameras) {
-        if (cameras.length > 0 && qrScanner) qrScanner.start(cameras[cameras.length - 1]);
-    });
 }
 
 function stopQrScanner() {
-    if (qrScanner) {
-        qrScanner.stop();
-        qrScanner = null;
-    }
-    document.querySelectorAll("#scanner-container video").forEach(function (video) { video.remove(); });
+    var scanner = qrScanner;
+    qrScanner = null;
+    if (scanner && scanner.getState() === Html5QrcodeScannerState.SCANNING) scanner.stop();
 }
 
 function dappFrame() {
