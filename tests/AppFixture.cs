@@ -27,6 +27,7 @@ public class AppFixture : IDisposable
     readonly string storageDir = Path.Combine(Path.GetTempPath(), "veltevik-tests-" + Guid.NewGuid().ToString("N"));
     readonly WebApplication shop;
     static BunitContext? current;
+    int callsInFlight;
 
     public AppFixture()
     {
@@ -35,6 +36,11 @@ public class AppFixture : IDisposable
         Environment.SetEnvironmentVariable("VELTEVIK_STORAGE", Path.Combine(storageDir, "storage.json"));
         // The backend replacement, in-process on a free loopback port.
         shop = ShopApi.ShopServer.Build(new[] { "--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning" });
+        shop.Use(async (context, next) =>
+        {
+            Interlocked.Increment(ref callsInFlight);
+            try { await next(); } finally { Interlocked.Decrement(ref callsInFlight); }
+        });
         shop.StartAsync().GetAwaiter().GetResult();
         Setting.BaseUrl = shop.Urls.First() + "/";
     }
@@ -46,6 +52,11 @@ public class AppFixture : IDisposable
     /// </summary>
     public BunitContext NewContext()
     {
+        // The previous test's async void handlers may still await a call: let their answers land
+        // before the state is emptied, so that they do not write into this test's Setting.
+        SpinWait.SpinUntil(() => Volatile.Read(ref callsInFlight) == 0, TimeSpan.FromSeconds(10));
+        Thread.Sleep(50);
+        Settle();
         File.Delete(Path.Combine(storageDir, "storage.json"));
         foreach (var property in typeof(Setting).GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.Name != nameof(Setting.BaseUrl)))
         {
