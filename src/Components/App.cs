@@ -7,7 +7,7 @@ namespace VelteVik.Components;
 /// <summary>
 /// The host page, in place of the MAUI app's wwwroot/index.html: the Routes component runs in
 /// interactive server render mode without prerendering, since AppLaunch navigates from
-/// OnInitializedAsync. Bootstrap, ionicons, Toastify, qrcodejs and html5-qrcode come from npm
+/// OnInitializedAsync. Bootstrap, ionicons, Toastify, qrcodejs and jsQR come from npm
 /// (node_modules, served under /lib).
 /// </summary>
 public class App : ComponentBase
@@ -25,7 +25,7 @@ public class App : ComponentBase
         builder.CloseComponent();
         builder.AddMarkupContent(6, "<script src=\"lib/bootstrap/dist/js/bootstrap.bundle.min.js\"></script><script type=\"module\" src=\"lib/ionicons/dist/ionicons/ionicons.esm.js\"></script>" +
             "<script src=\"lib/toastify-js/src/toastify.js\"></script><script src=\"lib/davidshimjs-qrcodejs/qrcode.min.js\"></script>" +
-            "<script src=\"lib/html5-qrcode/html5-qrcode.min.js\"></script><script src=\"_framework/blazor.web.js\"></script><script src=\"js/app.js\"></script>");
+            "<script src=\"lib/jsqr/dist/jsQR.js\"></script><script src=\"_framework/blazor.web.js\"></script><script src=\"js/app.js\"></script>");
         builder.CloseElement();
         builder.CloseElement();
     }

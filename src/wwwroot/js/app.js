@@ -57,22 +57,39 @@ function qrRead(mode, text) {
     CloseModel("CameraModel");
 }
 
-// Reads QR codes from the browser's camera in the container with html5-qrcode, once the dialog is
-// shown (the reader sizes its video to the container). A dialog closed while the camera was still
-// starting stops it once it runs.
+// Reads QR codes from the browser's camera with jsQR once the dialog is shown (a dialog still fading
+// in can't be closed): the camera's video plays in the container, and ten times a second a frame of
+// it is drawn to a canvas and read. A dialog closed while the camera was starting stops it once it runs.
 function startQrScanner(containerId, mode) {
+    var scan = qrScanner = { video: document.createElement("video"), canvas: document.createElement("canvas") };
+    scan.video.muted = scan.video.playsInline = scan.video.autoplay = true;
+    document.getElementById(containerId).appendChild(scan.video);
     document.getElementById("CameraModel").addEventListener("shown.bs.modal", function () {
-        var scanner = qrScanner = new Html5Qrcode(containerId);
-        scanner.start({ facingMode: "environment" }, { fps: 10 }, function (text) { qrRead(mode, text); })
-            .then(function () { if (qrScanner !== scanner) scanner.stop(); }, console.warn);
+        navigator.mediaDevices.getUserMedia({ video: { facingMode: "environment" } }).then(function (stream) {
+            scan.stream = stream;
+            if (qrScanner !== scan) return stopQrScanner(scan);
+            scan.video.srcObject = stream;
+            scan.timer = setInterval(function () {
+                var w = scan.video.videoWidth, h = scan.video.videoHeight, g = scan.canvas.getContext("2d", { willReadFrequently: true });
+                if (!w) return;
+                scan.canvas.width = w;
+                scan.canvas.height = h;
+                g.drawImage(scan.video, 0, 0, w, h);
+                var code = jsQR(g.getImageData(0, 0, w, h).data, w, h);
+                if (code) qrRead(mode, code.data);
+            }, 100);
+        }, console.warn);
     }, { once: true });
     OpenModel("CameraModel");
 }
 
-function stopQrScanner() {
-    var scanner = qrScanner;
-    qrScanner = null;
-    if (scanner && scanner.getState() === Html5QrcodeScannerState.SCANNING) scanner.stop();
+function stopQrScanner(scan) {
+    scan = scan || qrScanner;
+    if (scan === qrScanner) qrScanner = null;
+    if (!scan) return;
+    clearInterval(scan.timer);
+    if (scan.stream) scan.stream.getTracks().forEach(function (track) { track.stop(); });
+    scan.video.remove();
 }
 
 function dappFrame() {
