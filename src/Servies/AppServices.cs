@@ -271,10 +271,9 @@ namespace VelteVik.Servies
                 {
                     var result = await response.Content.ReadAsStringAsync();
                     returnResponse.IsSuccess = true;
-                    // The body must be a bare number; float.Parse uses the current culture, so a
-                    // device whose decimal separator is a comma reads "1.5" differently or throws.
-                    // A non-numeric body throws rather than returning IsSuccess false.
-                    returnResponse.TokenPrice = float.Parse(result);
+                    // The body must be a bare number with a dot as decimal separator, whatever the
+                    // device's culture. A non-numeric body throws rather than returning IsSuccess false.
+                    returnResponse.TokenPrice = float.Parse(result, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 

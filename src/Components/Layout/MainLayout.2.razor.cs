@@ -1569,11 +1569,11 @@ namespace VelteVik.Components.Layout
             __builder.OpenElement(1021, "div");
             __builder.AddAttribute(1022, "class", "input-wrapper");
             __builder.AddAttribute(1023, "b-axiwzff9nj");
-            __builder.AddMarkupContent(1024, "<label class=\"label\" for=\"txtContract\" b-axiwzff9nj>Symbol</label>\r\n                            ");
+            __builder.AddMarkupContent(1024, "<label class=\"label\" for=\"txtSymbol\" b-axiwzff9nj>Symbol</label>\r\n                            ");
             __builder.OpenElement(1025, "input");
             __builder.AddAttribute(1026, "type", "text");
             __builder.AddAttribute(1027, "class", "form-control");
-            __builder.AddAttribute(1028, "id", "txtContract");
+            __builder.AddAttribute(1028, "id", "txtSymbol");
             __builder.AddAttribute(1029, "autocomplete", "off");
             __builder.AddAttribute(1030, "placeholder", "Enter contract address");
             __builder.AddAttribute(1031, "readonly", "true");
@@ -1593,11 +1593,11 @@ namespace VelteVik.Components.Layout
             __builder.OpenElement(1041, "div");
             __builder.AddAttribute(1042, "class", "input-wrapper");
             __builder.AddAttribute(1043, "b-axiwzff9nj");
-            __builder.AddMarkupContent(1044, "<label class=\"label\" for=\"txtContract\" b-axiwzff9nj>Decimal number of token</label>\r\n                            ");
+            __builder.AddMarkupContent(1044, "<label class=\"label\" for=\"txtDecimals\" b-axiwzff9nj>Decimal number of token</label>\r\n                            ");
             __builder.OpenElement(1045, "input");
             __builder.AddAttribute(1046, "type", "text");
             __builder.AddAttribute(1047, "class", "form-control");
-            __builder.AddAttribute(1048, "id", "txtContract");
+            __builder.AddAttribute(1048, "id", "txtDecimals");
             __builder.AddAttribute(1049, "autocomplete", "off");
             __builder.AddAttribute(1050, "placeholder", "Enter contract address");
             __builder.AddAttribute(1051, "readonly", "true");
@@ -2436,7 +2436,7 @@ namespace VelteVik.Components.Layout
             __builder.AddAttribute(1684, "b-axiwzff9nj");
             __builder.AddMarkupContent(1685, "<label class=\"label\" for=\"sponsor\" b-axiwzff9nj>Seed phrase <span class=\"css-red\" b-axiwzff9nj>*</span></label>\r\n                                ");
             __builder.OpenElement(1686, "textarea");
-            __builder.AddAttribute(1687, "id", "textarea4b");
+            __builder.AddAttribute(1687, "id", "textareaSeedPhrase");
             __builder.AddAttribute<Microsoft.AspNetCore.Components.ChangeEventArgs>(1688, "oninput", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.ChangeEventArgs>(this, new System.Action<Microsoft.AspNetCore.Components.ChangeEventArgs>(this.ImportoninputSeephrase)));
             __builder.AddAttribute(1689, "rows", "3");
             __builder.AddAttribute(1690, "class", "form-control");

@@ -72,7 +72,7 @@ public partial class MainLayout
         {
             browserActive = "active";
         }
-        if (uri.Contains("home") || uri == "")
+        if (uri.Contains("home") || uri == NavManager.BaseUri)
         {
             activeHome = "active";
             IsNotiVisible = true;
@@ -81,6 +81,7 @@ public partial class MainLayout
 
         if (uri.Contains("productlist"))
         {
+            EventService.UpdateMainLayoutRequested -= UpdateMainLayoutRequested;
             EventService.UpdateMainLayoutRequested += UpdateMainLayoutRequested;
         }
     }
@@ -193,7 +194,17 @@ public partial class MainLayout
             newAcc.SeedPhrases = Setting.UserBasicDetail.SeedPhrases;
             newAcc.PrivateKey = "";
             LockUI();
-            var acc = await AppService.CreateAccount(newAcc);
+            AccountResponse acc;
+            try
+            {
+                acc = await AppService.CreateAccount(newAcc);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             UnLockUI();
             if (acc.IsSuccess && acc.account != null)
             {
@@ -255,7 +266,14 @@ public partial class MainLayout
 
     public async void LoadCurrency()
     {
-        await EventService.LoadCurrency();
+        try
+        {
+            await EventService.LoadCurrency();
+        }
+        catch (Exception)
+        {
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+        }
         this.StateHasChanged();
     }
 
@@ -426,7 +444,17 @@ public partial class MainLayout
             token.IdNetworks = Setting.networksActive.IdNetworks;
             token.ContractAddress = contractAddress;
             LockUI();
-            var token_ifo = await AppService.GetTokenByContract(token);
+            TokenIfoResponse token_ifo;
+            try
+            {
+                token_ifo = await AppService.GetTokenByContract(token);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             UnLockUI();
             if (token_ifo.IsSuccess && token_ifo.TokenIfo != null)
             {
@@ -510,7 +538,17 @@ public partial class MainLayout
             newAcc.PrivateKey = privateKey;
             newAcc.SeedPhrases = "";
             LockUI();
-            var acc = await AppService.ImportAccount(newAcc);
+            AccountResponse acc;
+            try
+            {
+                acc = await AppService.ImportAccount(newAcc);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if (acc.IsSuccess && acc.account != null)
             {
                 List<Account> lst = Setting.userAccount;
@@ -632,7 +670,17 @@ public partial class MainLayout
                 return;
             }
             LockUI();
-            var tokenUsd = await AppService.GetTokenPrice(Setting.networksActive.Symbol!);
+            TokenPriceResponse tokenUsd;
+            try
+            {
+                tokenUsd = await AppService.GetTokenPrice(Setting.networksActive.Symbol!);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if (tokenUsd.IsSuccess)
             {
                 double gasFrice = 0.05 / tokenUsd.TokenPrice;
@@ -690,7 +738,17 @@ public partial class MainLayout
             var token = GenerateJwtToken(userId, expiresInHours);
             send.Token = token;
             LockUI();
-            var sendResp = await AppService.SendAsset(send);
+            SendAssetResponse sendResp;
+            try
+            {
+                sendResp = await AppService.SendAsset(send);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if (sendResp.IsSuccess)
             {
                 LoadCurrency();

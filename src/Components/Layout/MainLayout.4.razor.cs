@@ -31,7 +31,17 @@ namespace VelteVik.Components.Layout
             swapAmountOut.Amount = floatValueSwap * 0.998;
             swapAmountOut.IdNetworks = Setting.networksActive.IdNetworks;
             swapAmountOut.Url = Setting.networksActive.Url;
-            GetSwapAmountOutResponse getSwapAmountOut = await AppService.GetAmountOutBSCToken(swapAmountOut);
+            GetSwapAmountOutResponse getSwapAmountOut;
+            try
+            {
+                getSwapAmountOut = await AppService.GetAmountOutBSCToken(swapAmountOut);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if(getSwapAmountOut.IsSuccess == true)
             {
                 if(getSwapAmountOut.AmountOut > 0)
@@ -99,7 +109,17 @@ namespace VelteVik.Components.Layout
             int expminute = 2;
             string token = GenerateJwtToken(Userr, expminute);
             swapAsset.Token = token;
-            SendAssetResponse swapRespone = await AppService.SwapAsset(swapAsset);
+            SendAssetResponse swapRespone;
+            try
+            {
+                swapRespone = await AppService.SwapAsset(swapAsset);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if (swapRespone.IsSuccess)
             {
                 LoadCurrency();
@@ -340,10 +360,21 @@ namespace VelteVik.Components.Layout
             if (Setting.userCart != null && Setting.userCart.Numbers > 0 && Setting.networksActive != null)
             {
                 LockUI();
-                TokenPriceResponse tokenPriceResponse = await AppService.GetTokenPrice(Setting.networksActive.Symbol);
+                TokenPriceResponse tokenPriceResponse;
+                try
+                {
+                    tokenPriceResponse = await AppService.GetTokenPrice(Setting.networksActive.Symbol);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                    return;
+                }
                 if(tokenPriceResponse.IsSuccess)
                 {
                     double gaslimit = 0.05 / tokenPriceResponse.TokenPrice;
+                    isButtonPayDisabled = true;
                     GasTransfer = "$0.05 ~ " + gaslimit.ToString("N5") + Setting.networksActive.Symbol;
                     double feebalance = 0.00;
                     double paybalance = 0.00;
@@ -412,7 +443,17 @@ namespace VelteVik.Components.Layout
                     string Token = EventService.GenerateJwtToken(Setting.UserBasicDetail.Address, expminute, issuer, secretKey);
                     Product.Token = Token;
                     LockUI();
-                    int result = await AppService.BuyProduct(Product);
+                    int result;
+                    try
+                    {
+                        result = await AppService.BuyProduct(Product);
+                    }
+                    catch (Exception)
+                    {
+                        UnLockUI();
+                        await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                        return;
+                    }
                     if (result > 0)
                     {
                         await JSRuntime.InvokeVoidAsync("ShowMsg", "Buy successfully");
@@ -443,7 +484,16 @@ namespace VelteVik.Components.Layout
                 getUserNotification.PageIndex = pageIndex;
                 getUserNotification.PageSize = pageSize;
                 getUserNotification.MemberId = Setting.UserBasicDetail.UserID;
-                GetUserNotificationPageResponse getUserResponse = await AppService.GetUserNotification(getUserNotification);
+                GetUserNotificationPageResponse getUserResponse;
+                try
+                {
+                    getUserResponse = await AppService.GetUserNotification(getUserNotification);
+                }
+                catch (Exception)
+                {
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
                 if (getUserResponse.IsSuccess && getUserResponse.data != null)
                 {
                     if (Setting.userNotifications == null)
@@ -611,7 +661,17 @@ namespace VelteVik.Components.Layout
             createWalletModel.CountryId = "";
             createWalletModel.MachineId = "";
             createWalletModel.SecretPhrase = "";
-            CreateWalletResponse createWalletResponse = await AppService.CreateUserWallet(createWalletModel);
+            CreateWalletResponse createWalletResponse;
+            try
+            {
+                createWalletResponse = await AppService.CreateUserWallet(createWalletModel);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if (createWalletResponse.IsSuccess == true)
             {
                 Member? userReg = createWalletResponse.UserLogin;

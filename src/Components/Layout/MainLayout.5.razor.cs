@@ -130,7 +130,17 @@ public partial class MainLayout : LayoutComponentBase
         request.CountryId = "";
         request.MachineId = "";
 
-        var result = await AppService.ImportUserWallet(request);
+        CreateWalletResponse result;
+        try
+        {
+            result = await AppService.ImportUserWallet(request);
+        }
+        catch (Exception)
+        {
+            UnLockUI();
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+            return;
+        }
         if (result.IsSuccess)
         {
             var userinfo = result.UserLogin;
@@ -295,7 +305,8 @@ public partial class MainLayout : LayoutComponentBase
             }
             catch (Exception ex)
             {
-
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Saving the wallet failed. Please try again.");
+                return;
             }
 
             if (isImport)

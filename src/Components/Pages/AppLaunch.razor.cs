@@ -66,14 +66,12 @@ public class AppLaunch : ComponentBase
             try
             {
                 var resultStorage = await EventService.RequestStoragePermission();
-                if (!resultStorage)
+                if (resultStorage)
                 {
-                    return;
+                    await SecureStorage.SetAsync("userNetworks", userNetworksStr);
+                    string networksActiveStr = JsonConvert.SerializeObject(GethNetwork);
+                    await SecureStorage.SetAsync("networksActive", networksActiveStr);
                 }
-
-                await SecureStorage.SetAsync("userNetworks", userNetworksStr);
-                string networksActiveStr = JsonConvert.SerializeObject(GethNetwork);
-                await SecureStorage.SetAsync("networksActive", networksActiveStr);
             }
             catch (Exception ex)
             {

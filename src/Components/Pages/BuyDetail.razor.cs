@@ -99,7 +99,17 @@ namespace VelteVik.Components.Pages
             if (int.TryParse(buyProductId, out int id))
             {
                 LockUI();
-                GetBuyDetail res = await AppService.GetBuyDetail(id);
+                GetBuyDetail res;
+                try
+                {
+                    res = await AppService.GetBuyDetail(id);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
                 if (res.IsSuccess && res.data != null)
                 {
                     BuyHistoryDetail = res.data;

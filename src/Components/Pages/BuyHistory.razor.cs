@@ -101,7 +101,17 @@ namespace VelteVik.Components.Pages
                 bHistory.UserAccountId = Setting.accountActive.AccountId;
                 bHistory.PageIndex = pageIndex;
                 bHistory.PageSize = pageSize;
-                GetBuyProductModel res = await AppService.GetBuyHistory(bHistory);
+                GetBuyProductModel res;
+                try
+                {
+                    res = await AppService.GetBuyHistory(bHistory);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
                 if (res.IsSuccess && res.data != null && res.data.data != null)
                 {
                     History.AddRange(res.data.data);

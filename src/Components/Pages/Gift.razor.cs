@@ -107,7 +107,17 @@ public class Gift : ComponentBase
         request.Search = Search;
         request.PageSize = pageSize;
         request.PageIndex = pageIndex;
-        GetCategoryPageResponse res = await AppService.GetCategory(request);
+        GetCategoryPageResponse res;
+        try
+        {
+            res = await AppService.GetCategory(request);
+        }
+        catch (Exception)
+        {
+            UnLockUI();
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+            return;
+        }
         if (res.IsSuccess && res.data != null && res.data.data != null)
         {
             Categories.AddRange(res.data.data);

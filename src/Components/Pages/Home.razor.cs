@@ -88,7 +88,17 @@ public class Home : ComponentBase, IDisposable
     {
         LockUI();
         string country = Setting.UserBasicDetail != null ? Setting.UserBasicDetail.Country : "";
-        GetTopCategoryPageResponse res = await AppService.GetTopCategories(country);
+        GetTopCategoryPageResponse res;
+        try
+        {
+            res = await AppService.GetTopCategories(country);
+        }
+        catch (Exception)
+        {
+            UnLockUI();
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+            return;
+        }
         if (res.IsSuccess && res.data != null)
         {
             Categories = res.data;

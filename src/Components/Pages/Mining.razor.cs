@@ -314,7 +314,10 @@ namespace VelteVik.Components.Pages
             if(miningUser != null && miningUser.data != null)
             {
 
-                miningUser.data.Add(1);
+                if (miningUser.data.Count < 7)
+                {
+                    miningUser.data.Add(1);
+                }
                 miningUser.LastMining = DateTime.Now;
                 miningUser.UserPoint += miningUser.data.Count*2;
 
@@ -329,7 +332,16 @@ namespace VelteVik.Components.Pages
         }
         private async void GetCopanyGift()
         {
-            var res = await AppService.GetCopanyGift();
+            GiftCompanyResponse res;
+            try
+            {
+                res = await AppService.GetCopanyGift();
+            }
+            catch (Exception)
+            {
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                return;
+            }
             if (res.IsSuccess)
             {
                 GiftCompany = res.data;
@@ -348,19 +360,28 @@ namespace VelteVik.Components.Pages
             if (Setting.UserBasicDetail != null && Setting.accountActive != null && miningUser!=null)
             {
                 LockUI();
-                RequestGiftModel grfItem = new RequestGiftModel();
-                grfItem.MemberId = Setting.UserBasicDetail.UserID;
-                grfItem.UserAccountId = Setting.accountActive.AccountId;
-                grfItem.GiftCompanyId= itemSelect.GiftCompanyId;
-                var Res = await AppService.RequestGift(grfItem);
-                if (Res>0)
+                try
                 {
-                    miningUser.UserPoint -= itemSelect.Point;
-                    var json = JsonConvert.SerializeObject(miningUser);
-                    await Microsoft.Maui.Storage.SecureStorage.SetAsync("miningUser", json);
-                    await JSRuntime.InvokeVoidAsync("CloseModel", "RequestRedeem");
-                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Request successfully.");
-                    StateHasChanged();
+                    RequestGiftModel grfItem = new RequestGiftModel();
+                    grfItem.MemberId = Setting.UserBasicDetail.UserID;
+                    grfItem.UserAccountId = Setting.accountActive.AccountId;
+                    grfItem.GiftCompanyId= itemSelect.GiftCompanyId;
+                    var Res = await AppService.RequestGift(grfItem);
+                    if (Res>0)
+                    {
+                        miningUser.UserPoint -= itemSelect.Point;
+                        var json = JsonConvert.SerializeObject(miningUser);
+                        await Microsoft.Maui.Storage.SecureStorage.SetAsync("miningUser", json);
+                        await JSRuntime.InvokeVoidAsync("CloseModel", "RequestRedeem");
+                        await JSRuntime.InvokeVoidAsync("ShowMsg", "Request successfully.");
+                        StateHasChanged();
+                    }
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                    return;
                 }
                 UnLockUI();
             }

@@ -539,7 +539,17 @@ public class MyGift : ComponentBase
             model.MemberId = Setting.UserBasicDetail.UserID;
             model.UserAccountId = Setting.accountActive.AccountId;
 
-            var respone = await AppService.GetMyProduct(model);
+            GetMyProductPageResponse respone;
+            try
+            {
+                respone = await AppService.GetMyProduct(model);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                return;
+            }
             if (respone.IsSuccess && respone.data != null && respone.data.data != null)
             {
                 if (Status == 1)
@@ -549,21 +559,14 @@ public class MyGift : ComponentBase
                     // Both branches test the page that was just loaded. For status 1 the field
                     // pageIndex1 is used, because the parameter pageIndex shadows the field for
                     // status 2. With pageSize 10 and totalItem 25, pages 1 and 2 give 10<25 and
-                    // 20<25, so Load More shows. Page 3 gives 30<25, but the flag is only ever
-                    // raised here, so it stays set.
-                    if (pageIndex1 * pageSize < TotalItem1)
-                    {
-                        isLoadmore1 = true;
-                    }
+                    // 20<25, so Load More shows. Page 3 gives 30<25, so it is hidden.
+                    isLoadmore1 = pageIndex1 * pageSize < TotalItem1;
                 }
                 else
                 {
                     GiftUsed.AddRange(respone.data.data);
                     TotalItem = respone.data.totalItem;
-                    if (pageIndex * pageSize < TotalItem)
-                    {
-                        isLoadmore = true;
-                    }
+                    isLoadmore = pageIndex * pageSize < TotalItem;
                 }
                 UnLockUI();
                 StateHasChanged();
@@ -682,7 +685,14 @@ public class MyGift : ComponentBase
         UpdateMarked model = new();
         model.MyProductId = itemSelected.MyProductId;
         model.TickMarked = 0;
-        await AppService.UpdateMarkedUsed(model);
+        try
+        {
+            await AppService.UpdateMarkedUsed(model);
+        }
+        catch (Exception)
+        {
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+        }
     }
 
     private async Task MarkedUsed()
@@ -692,7 +702,14 @@ public class MyGift : ComponentBase
         UpdateMarked model = new();
         model.MyProductId = itemSelected.MyProductId;
         model.TickMarked = 1;
-        await AppService.UpdateMarkedUsed(model);
+        try
+        {
+            await AppService.UpdateMarkedUsed(model);
+        }
+        catch (Exception)
+        {
+            await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+        }
     }
 
     private async Task CopyToClipboard(string copyVal)
@@ -768,7 +785,17 @@ public class MyGift : ComponentBase
             if (id != "")
             {
                 model.MyProduct = id.Trim();
-                var respone = await AppService.SendProduct(model);
+                int respone;
+                try
+                {
+                    respone = await AppService.SendProduct(model);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                    return;
+                }
                 // A positive result means success, -1 means the recipient does not exist, and any
                 // other value is shown as a general error.
                 if (respone > 0)

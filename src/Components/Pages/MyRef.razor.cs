@@ -156,7 +156,14 @@ namespace VelteVik.Components.Pages
 
                 MyRefObj myRef = new MyRefObj();
                 myRef.MemberId = Setting.UserBasicDetail.UserID;
-                lstRef = await AppService.GetMyRef(myRef);
+                try
+                {
+                    lstRef = await AppService.GetMyRef(myRef);
+                }
+                catch (Exception)
+                {
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                }
                 UnLockUI();
                 StateHasChanged();
             }

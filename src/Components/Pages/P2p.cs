@@ -339,7 +339,16 @@ namespace VelteVik.Components.Pages
                 model.Asset = asset;
                 model.networks = networkActive;
                 model.walletAddress = walletAddress;
-                var _amountCurrencyResponse = await AppService.GetAmountCurrency(model);
+                AmountCurrencyResponse _amountCurrencyResponse;
+                try
+                {
+                    _amountCurrencyResponse = await AppService.GetAmountCurrency(model);
+                }
+                catch (Exception)
+                {
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
                 if (_amountCurrencyResponse.IsSuccess)
                 {
                     if (_amountCurrencyResponse.Asset != null)
@@ -438,7 +447,17 @@ namespace VelteVik.Components.Pages
             p2PPrice.P2pPaymentMethod = P2pPaymentMethod;
             p2PPrice.TokenFee = Setting.networksActive.Symbol;
 
-            var priceResponse = await AppService.GetP2PPrice(p2PPrice);
+            P2pBuyResponse priceResponse;
+            try
+            {
+                priceResponse = await AppService.GetP2PPrice(p2PPrice);
+            }
+            catch (Exception)
+            {
+                UnLockUI();
+                await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                return;
+            }
             if (priceResponse.IsSuccess)
             {
                 if (priceResponse.data != null)
@@ -548,7 +567,17 @@ namespace VelteVik.Components.Pages
                     string token = EventService.GenerateJwtToken(Setting.UserBasicDetail.Address, expMinutes, issuer, secretKey);
                     request.Token = token;
 
-                    var postResponse = await AppService.PostP2P(request);
+                    P2pPostResponse postResponse;
+                    try
+                    {
+                        postResponse = await AppService.PostP2P(request);
+                    }
+                    catch (Exception)
+                    {
+                        UnLockUI();
+                        await JSRuntime.InvokeVoidAsync("ShowMsg", "Request failed. Please try again.");
+                        return;
+                    }
                     if (postResponse.IsSuccess)
                     {
                         if (postResponse.result > 0)
@@ -580,6 +609,8 @@ namespace VelteVik.Components.Pages
             bankUserValidate = "";
             p2PPrice = null;
             IsBuyAction = true;
+            P2pAssets = null;
+            P2pPaymentMethod = "1";
             isP2pFormInput = 1;
             StateHasChanged();
         }

@@ -31,16 +31,26 @@ namespace VelteVik.Components.Pages
 
         /// <summary>
         /// Runs as async void from OnInitialized, so the first render has P2pComInfo null and shows
-        /// only the header and an empty list. p2pComId is the route value and must be a decimal
-        /// integer string for int.Parse.
+        /// only the header and an empty list. p2pComId is the route value; one that is not a decimal
+        /// integer string fails int.Parse and is reported like a failed download.
         /// </summary>
         private async void GetP2pCom()
         {
             if (p2pComId != null)
             {
                 LockUI();
-                int id = int.Parse(p2pComId);
-                GetP2pComResponse apiResponse = await AppService.GetP2pCom(id);
+                GetP2pComResponse apiResponse;
+                try
+                {
+                    int id = int.Parse(p2pComId);
+                    apiResponse = await AppService.GetP2pCom(id);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
 
                 if (apiResponse.IsSuccess)
                 {
@@ -125,13 +135,13 @@ namespace VelteVik.Components.Pages
                     // The timestamp is rendered to a string and parsed back with the current
                     // culture before formatting.
                     AddTextRow(builder, 16, "Created",
-                        DateTime.Parse(P2pComInfo.Created.ToString() ?? "").ToString("dd MMM yyyy hh:mm:ss"));
+                        DateTime.Parse(P2pComInfo.Created.ToString() ?? "").ToString("dd MMM yyyy HH:mm:ss"));
                 }
 
                 if (P2pComInfo.Complated.HasValue)
                 {
                     AddTextRow(builder, 17, "Complated",
-                        DateTime.Parse(P2pComInfo.Complated.ToString() ?? "").ToString("dd MMM yyyy hh:mm:ss"));
+                        DateTime.Parse(P2pComInfo.Complated.ToString() ?? "").ToString("dd MMM yyyy HH:mm:ss"));
                 }
             }
 

@@ -56,7 +56,17 @@ namespace VelteVik.Components.Pages
                 model.UserAccountId = Setting.accountActive.AccountId;
                 model.PageIndex = pageIndex;
                 model.PageSize = pageSize;
-                GetMyP2pModel apiResponse = await AppService.GetMyP2pCom(model);
+                GetMyP2pModel apiResponse;
+                try
+                {
+                    apiResponse = await AppService.GetMyP2pCom(model);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
 
                 if (apiResponse.IsSuccess)
                 {
@@ -64,14 +74,9 @@ namespace VelteVik.Components.Pages
                     {
                         History.AddRange(apiResponse.data.data);
                         TotalItem = apiResponse.data.totalItem;
-                        // isLoadmore is only ever set true here and cleared only in NextPage. With
-                        // TotalItem 25, pages 1 and 2 set it (10 and 20 < 25), and page 3 (30)
-                        // leaves it true. The button then stays until one more click, when
-                        // NextPage finds 30 ≥ 25 and hides it.
-                        if (pageIndex * pageSize < TotalItem)
-                        {
-                            isLoadmore = true;
-                        }
+                        // With TotalItem 25, pages 1 and 2 show the button (10 and 20 < 25), and
+                        // page 3 (30 ≥ 25) hides it.
+                        isLoadmore = pageIndex * pageSize < TotalItem;
                         StateHasChanged();
 
                     }
@@ -155,7 +160,7 @@ namespace VelteVik.Components.Pages
         private void AddHistoryItem(RenderTreeBuilder builder, int sequence, P2pComData entry)
         {
             bool isBuy = entry.IsBuyType == 1;
-            string created = DateTime.Parse(entry.Created.ToString() ?? "").ToString("dd MMM yyyy");
+            string created = entry.Created?.ToString("dd MMM yyyy") ?? "";
             // Same status mapping as the detail page, except status 2 reads "Done" here.
             string statusText = entry.Status == 1 ? " - Processing" : entry.Status == 2 ? " - Done" : " - Cancel";
 

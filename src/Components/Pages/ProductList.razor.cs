@@ -57,7 +57,17 @@ namespace VelteVik.Components.Pages
             if (CategoryId != null)
             {
                 LockUI();
-                ProductByCategoriesResponse apiResponse = await AppService.GetProductByCategories(int.Parse(CategoryId));
+                ProductByCategoriesResponse apiResponse;
+                try
+                {
+                    apiResponse = await AppService.GetProductByCategories(int.Parse(CategoryId));
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
 
                 if (apiResponse.IsSuccess && apiResponse.Data != null)
                 {

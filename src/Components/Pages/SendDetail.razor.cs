@@ -111,10 +111,20 @@ namespace VelteVik.Components.Pages
         {
             if(sendProductId !=null){
                 LockUI();
-                // A route value that is not a whole number throws here, before any request is
-                // made.
-                int sProductId = int.Parse(sendProductId);
-                GetSendHistoryDetail res = await AppService.GetSendDetail(sProductId);
+                GetSendHistoryDetail res;
+                try
+                {
+                    // A route value that is not a whole number throws here, before any request is
+                    // made, and is reported as a failed download.
+                    int sProductId = int.Parse(sendProductId);
+                    res = await AppService.GetSendDetail(sProductId);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
                 // On failure or missing data both fields stay null, so only the header renders.
                 // The overlay is still released below.
                 if (res.IsSuccess && res.data !=null)

@@ -120,17 +120,24 @@ namespace VelteVik.Components.Pages
                 sHistory.UserAccountId = Setting.accountActive.AccountId;
                 sHistory.PageIndex = pageIndex;
                 sHistory.PageSize = pageSize;
-                GetSendProductModel res = await AppService.GetSendHistory(sHistory);
+                GetSendProductModel res;
+                try
+                {
+                    res = await AppService.GetSendHistory(sHistory);
+                }
+                catch (Exception)
+                {
+                    UnLockUI();
+                    await JSRuntime.InvokeVoidAsync("ShowMsg", "Downloading data failed. Please try again");
+                    return;
+                }
                 if (res.IsSuccess && History != null && res.data != null && res.data.data != null)
                 {
                     History.AddRange(res.data.data);
                     TotalItem = res.data.totalItem;
                     // Example with totalItem 25: page 2 gives 20 < 25, so more remain. Page 3
                     // gives 30 ≥ 25, so none remain.
-                    if(pageIndex *pageSize < TotalItem)
-                    {
-                        isLoadmore = true;
-                    }
+                    isLoadmore = pageIndex * pageSize < TotalItem;
                     UnLockUI();
                     StateHasChanged();
                 }
