@@ -1,8 +1,10 @@
+using System.Reflection;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using VelteVik.Components.Pages;
 using VelteVik.Model;
+using VelteVik.Servies;
 using Xunit;
 
 namespace VelteVik.Tests;
@@ -58,6 +60,23 @@ public class MarketTests(AppFixture fixture)
     }
 
     [Fact]
+    public void VisitingTheProductListAgainLeavesTheLayoutOneCartHandler()
+    {
+        using var ctx = fixture.NewContext();
+        fixture.CreateWallet(ctx);
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+
+        nav.NavigateTo("/productlist/2");
+        nav.NavigateTo("/home");
+        nav.NavigateTo("/productlist/1");
+        AppFixture.Settle();
+
+        var events = ctx.Services.GetRequiredService<EventService>();
+        var handlers = (Delegate)typeof(EventService).GetField(nameof(EventService.UpdateMainLayoutRequested), BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(events)!;
+        Assert.Single(handlers.GetInvocationList());
+    }
+
+    [Fact]
     public void CartChecksThePaymentThenBuysAndTheBuyIsListedWithItsDetail()
     {
         using var ctx = fixture.NewContext();
@@ -75,6 +94,16 @@ public class MarketTests(AppFixture fixture)
         Assert.True(layout.FindByText("#CartConfirm button", "Buy Now").HasAttribute("disabled"));
 
         RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn-delete")[1].Click());
+        RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn")[0].Click());
+        Assert.Equal(50, Setting.userCart!.Totals);
+        RenderedExtensions.Retry(() => layout.FindByText("#CartDetail button", "Payment").Click());
+        layout.WaitForAssertion(() => Assert.False(layout.FindByText("#CartConfirm button", "Buy Now").HasAttribute("disabled")));
+        RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn")[1].Click());
+        RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn")[1].Click());
+        RenderedExtensions.Retry(() => layout.FindByText("#CartDetail button", "Payment").Click());
+        layout.WaitForAssertion(() => Assert.True(layout.FindByText("#CartConfirm button", "Buy Now").HasAttribute("disabled")));
+        Assert.Contains("Account balance is insufficient", layout.Markup);
+        RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn")[0].Click());
         RenderedExtensions.Retry(() => layout.FindAll("#CartDetail button.right-action-btn")[0].Click());
         Assert.Equal(50, Setting.userCart!.Totals);
         RenderedExtensions.Retry(() => layout.FindByText("#CartDetail button", "Payment").Click());

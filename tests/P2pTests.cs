@@ -46,6 +46,22 @@ public class P2pTests(AppFixture fixture)
     }
 
     [Fact]
+    public void BackShowsTheFirstTokenAndPaymentMethodAndQuotesInThem()
+    {
+        using var ctx = fixture.NewContext();
+        fixture.CreateWallet(ctx);
+        var p2p = Quote(ctx, "1", "2", "10");
+        p2p.WaitForAssertion(() => Assert.Contains("1 USDT = 25,250 VND", p2p.Markup));
+
+        RenderedExtensions.Retry(() => p2p.FindByText("button", "Back").Click());
+        RenderedExtensions.Retry(() => p2p.FindByText("button", "Continues").Click());
+
+        p2p.WaitForAssertion(() => Assert.Contains("10.00 BNB", p2p.Markup));
+        Assert.Contains(" USD", p2p.Markup);
+        Assert.DoesNotContain("VND", p2p.Markup);
+    }
+
+    [Fact]
     public void SellChecksTheBalanceAndBankDetailsThenTakesTheTokens()
     {
         using var ctx = fixture.NewContext();

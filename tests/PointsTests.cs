@@ -1,5 +1,6 @@
 using Bunit;
 using Microsoft.Maui.Storage;
+using Newtonsoft.Json;
 using VelteVik.Components.Pages;
 using VelteVik.Model;
 using Xunit;
@@ -29,6 +30,23 @@ public class PointsTests(AppFixture fixture)
         RenderedExtensions.Retry(() => again.FindAll("button.btn-outline-warning")[0].Click());
         RenderedExtensions.Retry(() => again.FindByText("a.btn-warning", "Redeem").Click());
         again.WaitForAssertion(() => Assert.Contains("\"UserPoint\":0.0", SecureStorage.GetAsync("miningUser").Result));
+    }
+
+    [Fact]
+    public async Task AStreakPastSevenDaysEarnsTheSeventhDaysPoints()
+    {
+        using var ctx = fixture.NewContext();
+        fixture.CreateWallet(ctx);
+        var week = new MiningUserStore { data = Enumerable.Repeat(1, 7).ToList(), LastMining = DateTime.Now.AddHours(-25) };
+        await SecureStorage.SetAsync("miningUser", JsonConvert.SerializeObject(week));
+        var mining = ctx.Render<Mining>();
+        mining.WaitForAssertion(() => Assert.Contains("Coffee voucher", mining.Markup));
+
+        RenderedExtensions.Retry(() => mining.FindByText("button", "Earn ARC Point").Click());
+
+        var stored = JsonConvert.DeserializeObject<MiningUserStore>((await SecureStorage.GetAsync("miningUser"))!)!;
+        Assert.Equal(7, stored.data.Count);
+        Assert.Equal(14, stored.UserPoint);
     }
 
     [Fact]

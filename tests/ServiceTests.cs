@@ -1,4 +1,10 @@
+using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using VelteVik.Components.Layout;
 using VelteVik.Components.Pages;
 using VelteVik.Model;
 using VelteVik.Servies;
@@ -44,6 +50,66 @@ public class ServiceTests(AppFixture fixture)
         Assert.Equal("Token is invalid", refused.ErrorMessage);
         Assert.True(sent.IsSuccess);
         Assert.StartsWith("0x", sent.Hash);
+    }
+
+    [Fact]
+    public async Task TokenPriceIsReadWithADotWhateverTheCulture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(0.05f, (await new AppServices().GetTokenPrice("ARC")).TokenPrice);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void ScreensReportAnUnreachableBackendOrARouteThatIsNoNumberAndUnlock()
+    {
+        using var ctx = fixture.NewContext();
+        fixture.CreateWallet(ctx);
+        var mining = ctx.Render<Mining>();
+        mining.WaitForAssertion(() => Assert.Contains("Coffee voucher", mining.Markup));
+        RenderedExtensions.Retry(() => mining.FindByText("button", "Earn ARC Point").Click());
+        RenderedExtensions.Retry(() => mining.FindAll("button.btn-outline-warning")[0].Click());
+        // Counted on the renderer's dispatcher, where the components record their calls.
+        int Failed(string message) => ctx.Renderer.Dispatcher.InvokeAsync(() => ctx.JSInterop.Invocations.Count(i => i.Identifier == "ShowMsg" && (string)i.Arguments[0]! == message)).Result;
+        var shop = Setting.BaseUrl;
+        var closed = new TcpListener(IPAddress.Loopback, 0);
+        closed.Start();
+        Setting.BaseUrl = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port + "/";
+        closed.Stop();
+        try
+        {
+            RenderedExtensions.Retry(() => mining.FindByText("a.btn-warning", "Redeem").Click());
+            Assert.True(SpinWait.SpinUntil(() => Failed("Request failed. Please try again.") == 1, TimeSpan.FromSeconds(10)));
+
+            var loads = new Action[]
+            {
+                () => ctx.Render<MainLayout>(), () => ctx.Render<Home>(), () => ctx.Render<Gift>(), () => ctx.Render<BuyHistory>(),
+                () => ctx.Render<MyGift>(), () => ctx.Render<SendHistory>(), () => ctx.Render<P2pHistory>(), () => ctx.Render<MyRef>(),
+                () => ctx.Render<Mining>(), () => ctx.Render<P2p>(),
+                () => ctx.Render<ProductList>(p => p.Add(c => c.CategoryId, "abc")),
+                () => ctx.Render<SendDetail>(p => p.Add(c => c.sendProductId, "abc")),
+                () => ctx.Render<P2pDetail>(p => p.Add(c => c.p2pComId, "abc")),
+            };
+            foreach (var load in loads)
+            {
+                var before = Failed("Downloading data failed. Please try again");
+                load();
+                Assert.True(SpinWait.SpinUntil(() => Failed("Downloading data failed. Please try again") > before, TimeSpan.FromSeconds(10)));
+            }
+            AppFixture.Settle();
+            Assert.Equal("UnLockUI", ctx.JSInterop.Invocations.Last(i => i.Identifier is "LockUI" or "UnLockUI").Identifier);
+        }
+        finally
+        {
+            Setting.BaseUrl = shop;
+        }
     }
 
     [Fact]

@@ -49,6 +49,29 @@ public class WalletTests(AppFixture fixture)
     }
 
     [Fact]
+    public void CreateWalletThatCannotBeStoredSaysSoAndStaysOffHome()
+    {
+        using var ctx = fixture.NewContext();
+        var layout = ctx.Render<MainLayout>();
+        RenderedExtensions.Retry(() => layout.Find("#password1").Input(AppFixture.Password));
+        RenderedExtensions.Retry(() => layout.Find("#password2").Input(AppFixture.Password));
+        RenderedExtensions.Retry(() => layout.Find("#termsModal button.w100-bt1").Click());
+        var storage = Environment.GetEnvironmentVariable("VELTEVIK_STORAGE")!;
+        Directory.CreateDirectory(storage);
+        try
+        {
+            RenderedExtensions.Retry(() => layout.Find("#CreateWalletModel button.btn-lg").Click());
+
+            layout.WaitForAssertion(() => Assert.Contains(ctx.JSInterop.Invocations, i => i.Identifier == "ShowMsg" && (string)i.Arguments[0]! == "Saving the wallet failed. Please try again."));
+            Assert.DoesNotContain("/home", ctx.Services.GetRequiredService<NavigationManager>().Uri);
+        }
+        finally
+        {
+            Directory.Delete(storage);
+        }
+    }
+
+    [Fact]
     public void ImportWalletFindsTheMemberOfItsSeedPhraseAndRefusesElevenWords()
     {
         string phrase;
