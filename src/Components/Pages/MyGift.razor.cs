@@ -601,8 +601,8 @@ public class MyGift : ComponentBase
 
     void NextPage1()
     {
-        // Reached again after the last page has loaded. With 3 pages of 10 and a total of 25, the
-        // check is 30<25, so no request is made and the Load More button is hidden instead.
+        // With 3 pages of 10 and a total of 25, loading page 3 already hid the Load More button;
+        // should it still be clicked, the check is 30<25, so no request is made and it is hidden.
         if (pageIndex1 * pageSize < TotalItem1)
         {
             pageIndex1++;
