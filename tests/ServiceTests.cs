@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using Bunit;
-using Microsoft.AspNetCore.Components;
 using VelteVik.Components.Layout;
 using VelteVik.Components.Pages;
 using VelteVik.Model;
